@@ -9,20 +9,6 @@ using System.Drawing.Imaging;
 using System.Management;
 
 
-using Tools;
-using ComplexMath;
-using matrix;
-using MathCode;
-using ImageCode;
-using GaussianBeam;
-using IndexGen;
-using GainGen;
-using HexCoreTools;
-using nFSM;
-using FiberModeCalcs;
-using InterpolationCode;
-using FileStuff;
-
 namespace WindowsFormsApplication1
 {
     public partial class Main_Window : Form
