@@ -14,10 +14,22 @@ namespace WindowsFormsApplication1
         const double EulerGamma = 0.57721566490153286;
 
         /// <summary>
-        /// J_n(x) = (1/pi) * integral over [0, pi] of cos(n t - x sin t).
+        /// J_n(x) = (1/pi) * integral over [0, pi] of cos(n t - x sin t); below |x| = 2 its power
+        /// series, which keeps the sign of the tiny values near 0 (an exact 0 at x = 0 for n &gt; 0)
+        /// that the mode search brackets roots with.
         /// </summary>
         public static double Jn(int n, double x)
         {
+            if (Math.Abs(x) < 2.0)
+            {
+                double term = Math.Pow(x / 2.0, n) / Factorial(n), series = 0.0;
+                for (int k = 0; k < 30 && term != 0.0; k++)
+                {
+                    series += term;
+                    term *= -(x * x / 4.0) / ((k + 1) * (double)(n + k + 1));
+                }
+                return series;
+            }
             int N = 64 + (int)Math.Abs(x) + Math.Abs(n);
             double h = Math.PI / N;
             double sum = 0.5 * (1.0 + Math.Cos(n * Math.PI));

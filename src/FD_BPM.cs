@@ -22,7 +22,9 @@ namespace WindowsFormsApplication1
         double[,] epsX, epsY;
         Complex[,] halfPotential;           // (k0²(n² - n_ref²) - i g beta0) / 2, one half to each direction
         Complex c0;                         // dpsi/dz = c0 * P psi
-        Complex[] sub, diag, sup, rhs, line, solution, cWork, dWork;
+        Sweep exAlongX, exAlongY, eyAlongX, eyAlongY;
+        Complex[] line;
+        double[] subR, subI, diagR, diagI, supR, supI, rhsR, rhsI, cR, cI, dR, dI, xR, xI;
 
         /// <summary>
         /// Propagates InputField_X/Y over Nz steps of Delta_z and leaves the result in
@@ -49,8 +51,10 @@ namespace WindowsFormsApplication1
             int center = (N - 1) / 2;
             int skip = Math.Max(1, (N - 1) / 200);
 
-            sub = new Complex[N]; diag = new Complex[N]; sup = new Complex[N]; rhs = new Complex[N];
-            line = new Complex[N]; solution = new Complex[N]; cWork = new Complex[N]; dWork = new Complex[N];
+            line = new Complex[N];
+            subR = new double[N]; subI = new double[N]; diagR = new double[N]; diagI = new double[N];
+            supR = new double[N]; supI = new double[N]; rhsR = new double[N]; rhsI = new double[N];
+            cR = new double[N]; cI = new double[N]; dR = new double[N]; dI = new double[N]; xR = new double[N]; xI = new double[N];
             Complex[,] Ex = ToComplex(InputField_X), Ey = ToComplex(InputField_Y);
             Complex[,] sumX = new Complex[N, N], sumY = new Complex[N, N];
 
@@ -67,12 +71,16 @@ namespace WindowsFormsApplication1
                             Z1, Z2, Z3, Z4, n1, n2, n3, n4, n5, MaxCoreRadius, MinCoreRadius, Birefringence, BiRef, Silica_Loss);
                     SetMedium(IndexMatrix_X, IndexMatrix_Y, NI ? IndexMatrix2 : null, GainMatrix, GS ? GainMatrix2 : null,
                         k0, beta0, ReferenceIndex, Imag_Z);
+                    Complex a = c0 * (Delta_z / 2.0);
+                    exAlongX = new Sweep(this, epsX, true, true, a);
+                    exAlongY = new Sweep(this, epsX, false, false, a);
+                    eyAlongX = new Sweep(this, epsY, true, false, a);
+                    eyAlongY = new Sweep(this, epsY, false, true, a);
                 }
 
-                double r = Delta_z / 2.0;
                 // A component that is zero stays zero under its own step, so it is skipped.
-                if (!IsZero(Ex)) AdiStep(Ex, epsX, true, r, Imag_Z);
-                if (!IsZero(Ey)) AdiStep(Ey, epsY, false, r, Imag_Z);
+                if (!IsZero(Ex)) AdiStep(Ex, exAlongX, exAlongY, Imag_Z);
+                if (!IsZero(Ey)) AdiStep(Ey, eyAlongX, eyAlongY, Imag_Z);
                 if (!SemiVectoral) Couple(Ex, Ey, Delta_z);
 
                 for (int i = 0; i < N; i++)
@@ -135,145 +143,181 @@ namespace WindowsFormsApplication1
         }
 
         /// <summary>
-        /// One Crank-Nicolson step of one component, x direction implicit first, then y. The
-        /// component's own index weights the derivative along its polarisation (x for Ex). After
-        /// each half the edges across the other direction follow the transparent boundary too.
+        /// a times the second derivative along one direction plus half the potential, for one
+        /// component: the weights of the next point (P), the previous point (M) and the point
+        /// itself (D), real and imaginary parts apart. Along the component's own polarisation
+        /// (weighted) the derivative is d/ds[(1/eps) d(eps E)/ds], otherwise d²E/ds²; points beyond
+        /// the edge take the edge's eps.
         /// </summary>
-        private void AdiStep(Complex[,] E, double[,] eps, bool isX, double r, bool imagZ)
+        class Sweep
         {
-            Complex a = c0 * r;
-            double[,] px, mx, dx, py, my, dy;
-            Coefficients(eps, true, isX, out px, out mx, out dx);
-            Coefficients(eps, false, !isX, out py, out my, out dy);
-            Complex[,] half = new Complex[N, N];
-            // x implicit, y explicit
-            for (int j = 0; j < N; j++)
+            public double[,] Pr, Pi, Mr, Mi, Dr, Di;
+
+            public Sweep(FD_BPM bpm, double[,] eps, bool alongX, bool weighted, Complex a)
             {
+                int N = bpm.N;
+                double d2 = bpm.delta * bpm.delta;
+                Pr = new double[N, N]; Pi = new double[N, N]; Mr = new double[N, N];
+                Mi = new double[N, N]; Dr = new double[N, N]; Di = new double[N, N];
                 for (int i = 0; i < N; i++)
-                {
-                    Complex ey = (dy[i, j] + halfPotential[i, j]) * E[i, j];
-                    if (j + 1 < N) ey += py[i, j] * E[i, j + 1];
-                    if (j > 0) ey += my[i, j] * E[i, j - 1];
-                    rhs[i] = E[i, j] + a * ey;
-                    sup[i] = -a * px[i, j];
-                    sub[i] = -a * mx[i, j];
-                    diag[i] = 1.0 - a * (dx[i, j] + halfPotential[i, j]);
-                    line[i] = E[i, j];
-                }
-                Boundary(line, sub, diag, sup, rhs, imagZ);
-                Solve();
-                for (int i = 0; i < N; i++) half[i, j] = solution[i];
-            }
-            Edges(half, false, imagZ);
-            // y implicit, x explicit
-            for (int i = 0; i < N; i++)
-            {
-                for (int j = 0; j < N; j++)
-                {
-                    Complex ex = (dx[i, j] + halfPotential[i, j]) * half[i, j];
-                    if (i + 1 < N) ex += px[i, j] * half[i + 1, j];
-                    if (i > 0) ex += mx[i, j] * half[i - 1, j];
-                    rhs[j] = half[i, j] + a * ex;
-                    sup[j] = -a * py[i, j];
-                    sub[j] = -a * my[i, j];
-                    diag[j] = 1.0 - a * (dy[i, j] + halfPotential[i, j]);
-                    line[j] = half[i, j];
-                }
-                Boundary(line, sub, diag, sup, rhs, imagZ);
-                Solve();
-                for (int j = 0; j < N; j++) E[i, j] = solution[j];
-            }
-            Edges(E, true, imagZ);
-        }
-
-        /// <summary>
-        /// The second derivative along x (alongX) or y as weights of the next point (p), the
-        /// previous point (m) and the point itself (d). Weighted, it is d/ds[(1/eps) d(eps E)/ds],
-        /// otherwise d²E/ds². Points beyond the edge take the edge's eps.
-        /// </summary>
-        private void Coefficients(double[,] eps, bool alongX, bool weighted, out double[,] p, out double[,] m, out double[,] d)
-        {
-            double d2 = delta * delta;
-            p = new double[N, N]; m = new double[N, N]; d = new double[N, N];
-            for (int i = 0; i < N; i++)
-                for (int j = 0; j < N; j++)
-                {
-                    if (!weighted)
+                    for (int j = 0; j < N; j++)
                     {
-                        p[i, j] = 1.0 / d2; m[i, j] = 1.0 / d2; d[i, j] = -2.0 / d2;
-                        continue;
+                        double p = 1.0 / d2, m = 1.0 / d2, d = -2.0 / d2;
+                        if (weighted)
+                        {
+                            double e = eps[i, j];
+                            double ep = alongX ? eps[Math.Min(i + 1, N - 1), j] : eps[i, Math.Min(j + 1, N - 1)];
+                            double em = alongX ? eps[Math.Max(i - 1, 0), j] : eps[i, Math.Max(j - 1, 0)];
+                            p = 2.0 * ep / (e + ep) / d2;
+                            m = 2.0 * em / (e + em) / d2;
+                            d = -(2.0 * e / (e + ep) + 2.0 * e / (e + em)) / d2;
+                        }
+                        Complex diag = a * (d + bpm.halfPotential[i, j]);
+                        Pr[i, j] = a.Real * p; Pi[i, j] = a.Imaginary * p;
+                        Mr[i, j] = a.Real * m; Mi[i, j] = a.Imaginary * m;
+                        Dr[i, j] = diag.Real; Di[i, j] = diag.Imaginary;
                     }
-                    double e = eps[i, j];
-                    double ep = alongX ? eps[Math.Min(i + 1, N - 1), j] : eps[i, Math.Min(j + 1, N - 1)];
-                    double em = alongX ? eps[Math.Max(i - 1, 0), j] : eps[i, Math.Max(j - 1, 0)];
-                    p[i, j] = 2.0 * ep / (e + ep) / d2;
-                    m[i, j] = 2.0 * em / (e + em) / d2;
-                    d[i, j] = -(2.0 * e / (e + ep) + 2.0 * e / (e + em)) / d2;
-                }
-        }
-
-        /// <summary>
-        /// Sets the edge lines across x (alongX) or across y from their neighbours by the same
-        /// transparent boundary rule the implicit solves use.
-        /// </summary>
-        private void Edges(Complex[,] E, bool alongX, bool imagZ)
-        {
-            for (int k = 0; k < N; k++)
-            {
-                for (int l = 0; l < N; l++) line[l] = alongX ? E[l, k] : E[k, l];
-                Boundary(line, sub, diag, sup, rhs, imagZ);
-                Complex low = -sup[0] * line[1], high = -sub[N - 1] * line[N - 2];
-                if (alongX) { E[0, k] = low; E[N - 1, k] = high; }
-                else { E[k, 0] = low; E[k, N - 1] = high; }
             }
         }
 
         /// <summary>
-        /// Hadley's transparent boundary condition: the first and last equations become
-        /// E_edge = eta E_next, with eta taken from the field's own ratio next to the edge and its
-        /// wave vector turned outward when it points in. In imaginary distance the edge is held at
-        /// zero.
+        /// One Crank-Nicolson step of one component: (1 - a Lx) E' = (1 + a Ly) E, then
+        /// (1 - a Ly) E'' = (1 + a Lx) E'. After each half the edges across the other direction
+        /// follow the transparent boundary too.
         /// </summary>
-        private void Boundary(Complex[] line, Complex[] sub, Complex[] diag, Complex[] sup, Complex[] rhs, bool imagZ)
+        private void AdiStep(Complex[,] E, Sweep sx, Sweep sy, bool imagZ)
         {
-            Complex etaLow = 0.0, etaHigh = 0.0;
-            if (!imagZ)
-            {
-                // Low edge: line[1] / line[2] = exp(-i k delta); outgoing means Re k <= 0.
-                if (line[2] != Complex.Zero && line[1] != Complex.Zero)
+            double[,] er = new double[N, N], ei = new double[N, N];
+            for (int i = 0; i < N; i++)
+                for (int j = 0; j < N; j++)
                 {
-                    Complex k = Complex.ImaginaryOne * Complex.Log(line[1] / line[2]) / delta;
-                    if (k.Real > 0) k = new Complex(0.0, k.Imaginary);
-                    etaLow = Complex.Exp(-Complex.ImaginaryOne * k * delta);
+                    er[i, j] = E[i, j].Real;
+                    ei[i, j] = E[i, j].Imaginary;
                 }
-                // High edge: line[N-2] / line[N-3] = exp(i k delta); outgoing means Re k >= 0.
-                if (line[N - 3] != Complex.Zero && line[N - 2] != Complex.Zero)
-                {
-                    Complex k = -Complex.ImaginaryOne * Complex.Log(line[N - 2] / line[N - 3]) / delta;
-                    if (k.Real < 0) k = new Complex(0.0, k.Imaginary);
-                    etaHigh = Complex.Exp(Complex.ImaginaryOne * k * delta);
-                }
-            }
-            diag[0] = 1.0; sup[0] = -etaLow; sub[0] = 0.0; rhs[0] = 0.0;
-            diag[N - 1] = 1.0; sub[N - 1] = -etaHigh; sup[N - 1] = 0.0; rhs[N - 1] = 0.0;
+            double[,] hr = new double[N, N], hi = new double[N, N];
+            HalfStep(er, ei, hr, hi, sx, sy, true, imagZ);
+            HalfStep(hr, hi, er, ei, sy, sx, false, imagZ);
+            for (int i = 0; i < N; i++)
+                for (int j = 0; j < N; j++)
+                    E[i, j] = new Complex(er[i, j], ei[i, j]);
         }
 
         /// <summary>
-        /// The Thomas algorithm for sub[k] x[k-1] + diag[k] x[k] + sup[k] x[k+1] = rhs[k].
+        /// Solves (1 - a L_implicit) out = (1 + a L_explicit) in along x (alongX) or y, line by
+        /// line, then sets the edges across the other direction.
+        /// </summary>
+        private void HalfStep(double[,] inR, double[,] inI, double[,] outR, double[,] outI, Sweep imp, Sweep exp, bool alongX, bool imagZ)
+        {
+            for (int l = 0; l < N; l++)
+            {
+                for (int k = 0; k < N; k++)
+                {
+                    int i = alongX ? k : l, j = alongX ? l : k;
+                    // explicit part across the line: neighbours at l + 1 and l - 1
+                    double vr = inR[i, j], vi = inI[i, j];
+                    double sr = vr + exp.Dr[i, j] * vr - exp.Di[i, j] * vi;
+                    double si = vi + exp.Dr[i, j] * vi + exp.Di[i, j] * vr;
+                    if (l + 1 < N)
+                    {
+                        double nr = alongX ? inR[i, j + 1] : inR[i + 1, j], ni = alongX ? inI[i, j + 1] : inI[i + 1, j];
+                        sr += exp.Pr[i, j] * nr - exp.Pi[i, j] * ni;
+                        si += exp.Pr[i, j] * ni + exp.Pi[i, j] * nr;
+                    }
+                    if (l > 0)
+                    {
+                        double nr = alongX ? inR[i, j - 1] : inR[i - 1, j], ni = alongX ? inI[i, j - 1] : inI[i - 1, j];
+                        sr += exp.Mr[i, j] * nr - exp.Mi[i, j] * ni;
+                        si += exp.Mr[i, j] * ni + exp.Mi[i, j] * nr;
+                    }
+                    rhsR[k] = sr; rhsI[k] = si;
+                    supR[k] = -imp.Pr[i, j]; supI[k] = -imp.Pi[i, j];
+                    subR[k] = -imp.Mr[i, j]; subI[k] = -imp.Mi[i, j];
+                    diagR[k] = 1.0 - imp.Dr[i, j]; diagI[k] = -imp.Di[i, j];
+                    line[k] = new Complex(vr, vi);
+                }
+                Complex etaLow, etaHigh;
+                Boundary(line, imagZ, out etaLow, out etaHigh);
+                diagR[0] = 1.0; diagI[0] = 0.0; supR[0] = -etaLow.Real; supI[0] = -etaLow.Imaginary; rhsR[0] = rhsI[0] = 0.0;
+                diagR[N - 1] = 1.0; diagI[N - 1] = 0.0; subR[N - 1] = -etaHigh.Real; subI[N - 1] = -etaHigh.Imaginary;
+                rhsR[N - 1] = rhsI[N - 1] = 0.0;
+                Solve();
+                for (int k = 0; k < N; k++)
+                {
+                    if (alongX) { outR[k, l] = xR[k]; outI[k, l] = xI[k]; }
+                    else { outR[l, k] = xR[k]; outI[l, k] = xI[k]; }
+                }
+            }
+            // the edges across the other direction
+            for (int l = 0; l < N; l++)
+            {
+                for (int k = 0; k < N; k++)
+                    line[k] = alongX ? new Complex(outR[l, k], outI[l, k]) : new Complex(outR[k, l], outI[k, l]);
+                Complex etaLow, etaHigh;
+                Boundary(line, imagZ, out etaLow, out etaHigh);
+                Complex low = etaLow * line[1], high = etaHigh * line[N - 2];
+                if (alongX)
+                {
+                    outR[l, 0] = low.Real; outI[l, 0] = low.Imaginary; outR[l, N - 1] = high.Real; outI[l, N - 1] = high.Imaginary;
+                }
+                else
+                {
+                    outR[0, l] = low.Real; outI[0, l] = low.Imaginary; outR[N - 1, l] = high.Real; outI[N - 1, l] = high.Imaginary;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Hadley's transparent boundary condition: the edge values are E_edge = eta E_next, with
+        /// eta taken from the field's own ratio next to the edge and its wave vector turned outward
+        /// when it points in. In imaginary distance the edge is held at zero.
+        /// </summary>
+        private void Boundary(Complex[] line, bool imagZ, out Complex etaLow, out Complex etaHigh)
+        {
+            etaLow = 0.0; etaHigh = 0.0;
+            if (imagZ) return;
+            // Low edge: line[1] / line[2] = exp(-i k delta); outgoing means Re k <= 0.
+            if (line[2] != Complex.Zero && line[1] != Complex.Zero)
+            {
+                Complex k = Complex.ImaginaryOne * Complex.Log(line[1] / line[2]) / delta;
+                if (k.Real > 0) k = new Complex(0.0, k.Imaginary);
+                etaLow = Complex.Exp(-Complex.ImaginaryOne * k * delta);
+            }
+            // High edge: line[N-2] / line[N-3] = exp(i k delta); outgoing means Re k >= 0.
+            if (line[N - 3] != Complex.Zero && line[N - 2] != Complex.Zero)
+            {
+                Complex k = -Complex.ImaginaryOne * Complex.Log(line[N - 2] / line[N - 3]) / delta;
+                if (k.Real < 0) k = new Complex(0.0, k.Imaginary);
+                etaHigh = Complex.Exp(Complex.ImaginaryOne * k * delta);
+            }
+        }
+
+        /// <summary>
+        /// The Thomas algorithm for sub[k] x[k-1] + diag[k] x[k] + sup[k] x[k+1] = rhs[k], in real
+        /// and imaginary parts.
         /// </summary>
         private void Solve()
         {
-            cWork[0] = sup[0] / diag[0];
-            dWork[0] = rhs[0] / diag[0];
-            for (int k = 1; k < N; k++)
+            double mr = diagR[0], mi = diagI[0];
+            for (int k = 0; k < N; k++)
             {
-                Complex m = diag[k] - sub[k] * cWork[k - 1];
-                cWork[k] = sup[k] / m;
-                dWork[k] = (rhs[k] - sub[k] * dWork[k - 1]) / m;
+                if (k > 0)
+                {
+                    // m = diag - sub c[k-1]; d = rhs - sub d[k-1]
+                    mr = diagR[k] - (subR[k] * cR[k - 1] - subI[k] * cI[k - 1]);
+                    mi = diagI[k] - (subR[k] * cI[k - 1] + subI[k] * cR[k - 1]);
+                    rhsR[k] -= subR[k] * dR[k - 1] - subI[k] * dI[k - 1];
+                    rhsI[k] -= subR[k] * dI[k - 1] + subI[k] * dR[k - 1];
+                }
+                double q = 1.0 / (mr * mr + mi * mi), ir = mr * q, ii = -mi * q;
+                cR[k] = supR[k] * ir - supI[k] * ii; cI[k] = supR[k] * ii + supI[k] * ir;
+                dR[k] = rhsR[k] * ir - rhsI[k] * ii; dI[k] = rhsR[k] * ii + rhsI[k] * ir;
             }
-            solution[N - 1] = dWork[N - 1];
+            xR[N - 1] = dR[N - 1]; xI[N - 1] = dI[N - 1];
             for (int k = N - 2; k >= 0; k--)
-                solution[k] = dWork[k] - cWork[k] * solution[k + 1];
+            {
+                xR[k] = dR[k] - (cR[k] * xR[k + 1] - cI[k] * xI[k + 1]);
+                xI[k] = dI[k] - (cR[k] * xI[k + 1] + cI[k] * xR[k + 1]);
+            }
         }
 
         /// <summary>

@@ -274,7 +274,7 @@ namespace WindowsFormsApplication1
 
                             Nz = Convert.ToInt32(Math.Truncate((Z + 1E-10) / Delta_z));
 
-                            delta = 2 * Max_Radius / Nx;
+                            delta = 2 * Max_Radius / (Nx - 1);
                             if (!ManualRefIndex) //when ManualRefIndex is false, we need to default the refindex to the cladindex
                                 findRefIndex();
 

@@ -322,6 +322,134 @@ namespace WindowsFormsApplication1
             turnOnAutoSaveLabel();
         }
 
+        /// <summary>
+        /// Builds and draws the structure and the input on the current grid.
+        /// </summary>
+        private void DrawImages()
+        {
+            generateGainAndIndexFiles();
+            CalculateNAandV(coreIndex(), clad_index(), coreRadius());
+            DrawGainIndexImages();
+            generateInputField();
+            DrawInputImages(true);
+            clearOutput();
+        }
 
+        /// <summary>
+        /// The index and gain maps, each between its own minimum and maximum.
+        /// </summary>
+        private void DrawGainIndexImages()
+        {
+            PictureBox1.Image = DrawMap(IndexMatrix_X);
+            PictureBox2.Image = DrawMap(GainMatrix);
+        }
+
+        private Bitmap DrawMap(double[,] map)
+        {
+            double min = double.MaxValue, max = double.MinValue;
+            foreach (double v in map)
+            {
+                if (v < min) min = v;
+                if (v > max) max = v;
+            }
+            // A uniform map would give DrawMatrix a zero range.
+            if (max <= min) max = min + 1;
+            return DI.DrawMatrix(ref map, "", min, max, Max_Radius, DisplayType, 1, true);
+        }
+
+        /// <summary>
+        /// |E|² of a field drawn with full brightness at DisplayThreshold of its peak.
+        /// </summary>
+        private Bitmap DrawIrradiance(ComplexNumber[,] field, string text)
+        {
+            double[,] I = MM.Intensity(ref field);
+            double max = 0;
+            foreach (double v in I) if (v > max) max = v;
+            return DI.DrawMatrix(ref I, text, 0, DisplayThreshold * max, Max_Radius, DisplayType, 1, LinearIntensity);
+        }
+
+        private static double Peak(ComplexNumber[,] field)
+        {
+            double max = 0;
+            foreach (ComplexNumber c in field) max = Math.Max(max, CM.Intensity(c));
+            return max;
+        }
+
+        /// <summary>
+        /// Draws the input irradiances and measures the input powers and peaks; a new input
+        /// (newInput) also becomes the first input that chained runs measure gain against.
+        /// </summary>
+        private void DrawInputImages(bool newInput)
+        {
+            PictureBox_Input_X.Image = DrawIrradiance(InputField_X, "");
+            PictureBox_Input_Y.Image = DrawIrradiance(InputField_Y, "");
+            InputPower_X = MM.PowerInBucket(ref InputField_X, delta, Max_Rad_for_Power) / (2 * Impedance);
+            InputPower_Y = MM.PowerInBucket(ref InputField_Y, delta, Max_Rad_for_Power) / (2 * Impedance);
+            PeakInputIntensity_X = Peak(InputField_X) / (2 * Impedance);
+            PeakInputIntensity_Y = Peak(InputField_Y) / (2 * Impedance);
+            if (newInput)
+            {
+                FirstInputPower_X = InputPower_X;
+                FirstInputPower_Y = InputPower_Y;
+                FirstPeakInputIntensity_X = PeakInputIntensity_X;
+                FirstPeakInputIntensity_Y = PeakInputIntensity_Y;
+            }
+            displayInPowerStuff(true);
+        }
+
+        /// <summary>
+        /// Draws the output irradiances and shows their peaks; with showPower also the output
+        /// powers and the gain (imaginary-z runs pass false, their power having no meaning).
+        /// </summary>
+        private void DrawOutputImage(bool showPower)
+        {
+            MM.Intensity(ref OutputField_X, ref OutputIntensity_X);
+            MM.Intensity(ref OutputField_Y, ref OutputIntensity_Y);
+            string textX = "", textY = "";
+            if (DisplayDataOnImages)
+            {
+                if (Imag_Z)
+                {
+                    textX = String.Format("{0:0.000000}", HP_neff);
+                    textY = String.Format("{0:0.000000}", VP_neff);
+                }
+                else
+                    textX = textY = String.Format("{0:0.000E0}", InputType == "Current Output" ? Acc_Z : Nz * Delta_z);
+            }
+            PictureBox_OutX.Image = DrawIrradiance(OutputField_X, textX);
+            PictureBox_OutY.Image = DrawIrradiance(OutputField_Y, textY);
+            label_Peak_I_X.Text = String.Format("{0:0.00E0}", Peak(OutputField_X) / (2 * Impedance));
+            label_Peak_I_Y.Text = String.Format("{0:0.00E0}", Peak(OutputField_Y) / (2 * Impedance));
+            if (showPower)
+            {
+                OutputPower_X = MM.PowerInBucket(ref OutputField_X, delta, Max_Rad_for_Power) / (2 * Impedance);
+                OutputPower_Y = MM.PowerInBucket(ref OutputField_Y, delta, Max_Rad_for_Power) / (2 * Impedance);
+                label_output_power_X.Text = String.Format("{0:0.00E0}", OutputPower_X);
+                label_output_power_Y.Text = String.Format("{0:0.00E0}", OutputPower_Y);
+                displayGain();
+            }
+        }
+
+        /// <summary>
+        /// Redraws all six images with the current DisplayType and LinearIntensity.
+        /// </summary>
+        private void reDrawImages()
+        {
+            DrawGainIndexImages();
+            reDrawIrradianceImages();
+        }
+
+        /// <summary>
+        /// Reads the threshold scroll bar (percent of the peak) and redraws the four irradiance
+        /// images with it.
+        /// </summary>
+        private void reDrawIrradianceImages()
+        {
+            DisplayThreshold = hScrollBar_display_threshold.Value / 100.0;
+            PictureBox_Input_X.Image = DrawIrradiance(InputField_X, "");
+            PictureBox_Input_Y.Image = DrawIrradiance(InputField_Y, "");
+            PictureBox_OutX.Image = DrawIrradiance(OutputField_X, "");
+            PictureBox_OutY.Image = DrawIrradiance(OutputField_Y, "");
+        }
     }
 }

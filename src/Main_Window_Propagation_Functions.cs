@@ -98,7 +98,7 @@ namespace WindowsFormsApplication1
                 // Milliseconds since midnight. A run that crosses midnight shows a negative time.
                 double millisec1 = ((3600000 * t1.Hour) + (60000 * t1.Minute) + (1000 * t1.Second) + (t1.Millisecond));
                 Prop.DriverFD_BPM(ref InputField_X, ref InputField_Y, 
-                    ref OutputField_X, ref OutputField_Y, ref AveOutputField_X, ref OutputField_Y,
+                    ref OutputField_X, ref OutputField_Y, ref AveOutputField_X, ref AveOutputField_Y,
                     Wavelength, Delta_z, Nz, ref GainMatrix, ref IndexMatrix_X, ref IndexMatrix_Y, 
                           ref IndexMatrix2, ref GainMatrix2,  ReferenceIndex, 
                           delta, InputPolarization, ref E_center_X, ref E_center_Y,
