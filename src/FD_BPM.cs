@@ -23,6 +23,9 @@ namespace WindowsFormsApplication1
         Complex[,] halfPotential;           // (k0²(n² - n_ref²) - i g beta0) / 2, one half to each direction
         Complex c0;                         // dpsi/dz = c0 * P psi
         Sweep exAlongX, exAlongY, eyAlongX, eyAlongY;
+        double[,] gradX, gradY;
+        double couplingRate;
+        Complex[,] k1x, k1y, k2x, k2y, tx, ty, sx, sy;
         Complex[] line;
         double[] subR, subI, diagR, diagI, supR, supI, rhsR, rhsI, cR, cI, dR, dI, xR, xI;
 
@@ -52,6 +55,7 @@ namespace WindowsFormsApplication1
             int skip = Math.Max(1, (N - 1) / 200);
 
             line = new Complex[N];
+            k1x = null;
             subR = new double[N]; subI = new double[N]; diagR = new double[N]; diagI = new double[N];
             supR = new double[N]; supI = new double[N]; rhsR = new double[N]; rhsI = new double[N];
             cR = new double[N]; cI = new double[N]; dR = new double[N]; dI = new double[N]; xR = new double[N]; xI = new double[N];
@@ -71,6 +75,7 @@ namespace WindowsFormsApplication1
                             Z1, Z2, Z3, Z4, n1, n2, n3, n4, n5, MaxCoreRadius, MinCoreRadius, Birefringence, BiRef, Silica_Loss);
                     SetMedium(IndexMatrix_X, IndexMatrix_Y, NI ? IndexMatrix2 : null, GainMatrix, GS ? GainMatrix2 : null,
                         k0, beta0, ReferenceIndex, Imag_Z);
+                    gradX = null;
                     Complex a = c0 * (Delta_z / 2.0);
                     exAlongX = new Sweep(this, epsX, true, true, a);
                     exAlongY = new Sweep(this, epsX, false, false, a);
@@ -326,76 +331,76 @@ namespace WindowsFormsApplication1
         /// </summary>
         private void Couple(Complex[,] Ex, Complex[,] Ey, double dz)
         {
-            double[,] lnX = new double[N, N], lnY = new double[N, N];
-            double g = 0.0;
-            for (int i = 0; i < N; i++)
-                for (int j = 0; j < N; j++)
+            if (gradX == null)
+            {
+                // d(ln eps_x)/dx and d(ln eps_y)/dy by central differences, zero on the edges
+                gradX = new double[N, N]; gradY = new double[N, N];
+                double g = 0.0;
+                for (int i = 1; i < N - 1; i++)
+                    for (int j = 1; j < N - 1; j++)
+                    {
+                        gradX[i, j] = (Math.Log(epsX[i + 1, j]) - Math.Log(epsX[i - 1, j])) / (2.0 * delta);
+                        gradY[i, j] = (Math.Log(epsY[i, j + 1]) - Math.Log(epsY[i, j - 1])) / (2.0 * delta);
+                        g = Math.Max(g, Math.Max(Math.Abs(gradX[i, j]), Math.Abs(gradY[i, j])));
+                    }
+                couplingRate = Complex.Abs(c0) * g / delta;
+                if (k1x == null)
                 {
-                    lnX[i, j] = Math.Log(epsX[i, j]);
-                    lnY[i, j] = Math.Log(epsY[i, j]);
+                    k1x = new Complex[N, N]; k1y = new Complex[N, N]; k2x = new Complex[N, N]; k2y = new Complex[N, N];
+                    tx = new Complex[N, N]; ty = new Complex[N, N]; sx = new Complex[N, N]; sy = new Complex[N, N];
                 }
-            for (int i = 1; i < N - 1; i++)
-                for (int j = 1; j < N - 1; j++)
-                {
-                    g = Math.Max(g, Math.Abs(lnX[i + 1, j] - lnX[i - 1, j]));
-                    g = Math.Max(g, Math.Abs(lnY[i, j + 1] - lnY[i, j - 1]));
-                }
-            if (g == 0.0) return;
-            double rate = Complex.Abs(c0) * g / (2.0 * delta * delta);
-            int steps = Math.Max(1, (int)Math.Ceiling(dz * rate / 0.5));
+            }
+            if (couplingRate == 0.0) return;
+            int steps = Math.Max(1, (int)Math.Ceiling(dz * couplingRate / 0.5));
             double h = dz / steps;
             for (int s = 0; s < steps; s++)
             {
-                Complex[,] k1x = CouplingX(Ey, lnY), k1y = CouplingY(Ex, lnX);
-                Complex[,] k2x = CouplingX(Axpy(Ey, k1y, h / 2), lnY), k2y = CouplingY(Axpy(Ex, k1x, h / 2), lnX);
-                Complex[,] k3x = CouplingX(Axpy(Ey, k2y, h / 2), lnY), k3y = CouplingY(Axpy(Ex, k2x, h / 2), lnX);
-                Complex[,] k4x = CouplingX(Axpy(Ey, k3y, h), lnY), k4y = CouplingY(Axpy(Ex, k3x, h), lnX);
+                // RK4 with the sum of k1 + 2 k2 + 2 k3 + k4 gathered in (sx, sy)
+                Coupling(Ex, Ey, k1x, k1y);
+                Stage(Ex, Ey, k1x, k1y, h / 2, 1.0);
+                Coupling(tx, ty, k2x, k2y);
+                Stage(Ex, Ey, k2x, k2y, h / 2, 2.0);
+                Coupling(tx, ty, k1x, k1y);
+                Stage(Ex, Ey, k1x, k1y, h, 2.0);
+                Coupling(tx, ty, k2x, k2y);
                 for (int i = 0; i < N; i++)
                     for (int j = 0; j < N; j++)
                     {
-                        Ex[i, j] += h / 6.0 * (k1x[i, j] + 2.0 * k2x[i, j] + 2.0 * k3x[i, j] + k4x[i, j]);
-                        Ey[i, j] += h / 6.0 * (k1y[i, j] + 2.0 * k2y[i, j] + 2.0 * k3y[i, j] + k4y[i, j]);
+                        Ex[i, j] += h / 6.0 * (sx[i, j] + k2x[i, j]);
+                        Ey[i, j] += h / 6.0 * (sy[i, j] + k2y[i, j]);
                     }
             }
         }
 
         /// <summary>
-        /// c0 Pxy Ey = c0 d/dx[Ey d(ln eps_y)/dy], central differences.
+        /// (tx, ty) = E + h k for the next stage, and k added to the running sum with its weight
+        /// (the first stage starts the sum).
         /// </summary>
-        private Complex[,] CouplingX(Complex[,] Ey, double[,] lnY)
+        private void Stage(Complex[,] Ex, Complex[,] Ey, Complex[,] kx, Complex[,] ky, double h, double weight)
         {
-            Complex[,] q = new Complex[N, N], result = new Complex[N, N];
             for (int i = 0; i < N; i++)
-                for (int j = 1; j < N - 1; j++)
-                    q[i, j] = Ey[i, j] * ((lnY[i, j + 1] - lnY[i, j - 1]) / (2.0 * delta));
-            for (int i = 1; i < N - 1; i++)
                 for (int j = 0; j < N; j++)
-                    result[i, j] = c0 * (q[i + 1, j] - q[i - 1, j]) / (2.0 * delta);
-            return result;
+                {
+                    tx[i, j] = Ex[i, j] + h * kx[i, j];
+                    ty[i, j] = Ey[i, j] + h * ky[i, j];
+                    if (weight == 1.0) { sx[i, j] = kx[i, j]; sy[i, j] = ky[i, j]; }
+                    else { sx[i, j] += weight * kx[i, j]; sy[i, j] += weight * ky[i, j]; }
+                }
         }
 
         /// <summary>
-        /// c0 Pyx Ex = c0 d/dy[Ex d(ln eps_x)/dx], central differences.
+        /// kx = c0 Pxy Ey = c0 d/dx[Ey d(ln eps_y)/dy], ky = c0 Pyx Ex = c0 d/dy[Ex d(ln eps_x)/dx],
+        /// central differences.
         /// </summary>
-        private Complex[,] CouplingY(Complex[,] Ex, double[,] lnX)
+        private void Coupling(Complex[,] Ex, Complex[,] Ey, Complex[,] kx, Complex[,] ky)
         {
-            Complex[,] s = new Complex[N, N], result = new Complex[N, N];
-            for (int i = 1; i < N - 1; i++)
-                for (int j = 0; j < N; j++)
-                    s[i, j] = Ex[i, j] * ((lnX[i + 1, j] - lnX[i - 1, j]) / (2.0 * delta));
-            for (int i = 0; i < N; i++)
-                for (int j = 1; j < N - 1; j++)
-                    result[i, j] = c0 * (s[i, j + 1] - s[i, j - 1]) / (2.0 * delta);
-            return result;
-        }
-
-        private Complex[,] Axpy(Complex[,] y, Complex[,] k, double h)
-        {
-            Complex[,] r = new Complex[N, N];
+            Complex f = c0 / (2.0 * delta);
             for (int i = 0; i < N; i++)
                 for (int j = 0; j < N; j++)
-                    r[i, j] = y[i, j] + h * k[i, j];
-            return r;
+                {
+                    kx[i, j] = (i > 0 && i < N - 1) ? f * (Ey[i + 1, j] * gradY[i + 1, j] - Ey[i - 1, j] * gradY[i - 1, j]) : Complex.Zero;
+                    ky[i, j] = (j > 0 && j < N - 1) ? f * (Ex[i, j + 1] * gradX[i, j + 1] - Ex[i, j - 1] * gradX[i, j - 1]) : Complex.Zero;
+                }
         }
 
         /// <summary>
