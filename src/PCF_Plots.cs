@@ -149,44 +149,8 @@ namespace WindowsFormsApplication1
                 Veff[i] = MC.findVforPCF(lambda, CoreRadius, NA);
             }
 
-            pictureBox_nFSM.Image = Plot(nFSM, Xmin, Xmax);
-            pictureBox_Veff.Image = Plot(Veff, Xmin, Xmax);
-        }
-
-        /// <summary>
-        /// Draws one curve on a white 500 x 250 bitmap in a 400 x 200 box at (60, 15), the size
-        /// drawPlot's fixed label and tick offsets expect, with y running over the finite data.
-        /// </summary>
-        private static Bitmap Plot(double[] data, double Xmin, double Xmax)
-        {
-            double Ymin = double.PositiveInfinity, Ymax = double.NegativeInfinity;
-            foreach (double y in data)
-            {
-                if (double.IsNaN(y) || double.IsInfinity(y)) continue;
-                if (y < Ymin) Ymin = y;
-                if (y > Ymax) Ymax = y;
-            }
-            // drawPlot takes Log10(Ymax - Ymin) and rounds Ymin over a tenth of that range to an
-            // Int32, so the range must be positive and not tiny next to the values.
-            double size = Math.Max(Math.Abs(Ymin), Math.Abs(Ymax));
-            if (Ymin > Ymax || size == 0)
-            {
-                Ymin = 0;
-                Ymax = 1;
-            }
-            else if (Ymax - Ymin < 1e-6 * size)
-            {
-                double middle = (Ymax + Ymin) / 2;
-                Ymin = middle - 0.01 * size;
-                Ymax = middle + 0.01 * size;
-            }
-
-            Bitmap image = new Bitmap(500, 250);
-            using (Graphics g = Graphics.FromImage(image))
-                g.Clear(Color.White);
-            DrawImage DI = new DrawImage();
-            DI.drawPlot(data, data.Length, 60, 15, 400, 200, 1, Color.Blue, ref image, Ymax, Ymin, Xmax, Xmin, true);
-            return image;
+            pictureBox_nFSM.Image = peak_I_versus_distance.Plot(new double[][] { nFSM }, new Color[] { Color.Blue }, Xmin, Xmax, true);
+            pictureBox_Veff.Image = peak_I_versus_distance.Plot(new double[][] { Veff }, new Color[] { Color.Blue }, Xmin, Xmax, true);
         }
     }
 }

@@ -202,11 +202,11 @@ namespace WindowsFormsApplication1
             if (last < 1) last = 1;
             double[] onAxis = Resample(centerIrad, last + 1);
             double zMax = last * OnAxisIradSteps * Delta_z;
-            pictureBox_OnAxis.Image = Plot(new double[][] { onAxis }, new Color[] { Color.Blue }, zMax);
+            pictureBox_OnAxis.Image = Plot(new double[][] { onAxis }, new Color[] { Color.Blue }, 0, zMax, false);
 
             double[] input = Resample(EsOneNull, EsOneNull.Length);
             double[] output = Resample(EsChange, EsChange.Length);
-            pictureBox_Radial.Image = Plot(new double[][] { input, output }, new Color[] { Color.Blue, Color.Red }, Max_Radius);
+            pictureBox_Radial.Image = Plot(new double[][] { input, output }, new Color[] { Color.Blue, Color.Red }, 0, Max_Radius, false);
 
             // DrawMatrix divides by zero below 201 rows and reads [i, j] up to the row count in
             // both indices.
@@ -251,12 +251,13 @@ namespace WindowsFormsApplication1
         }
 
         /// <summary>
-        /// Draws the curves with a linear x axis from 0 to Xmax on a white 500 x 250 bitmap, in a
-        /// 400 x 200 box at (60, 15), the size drawPlot's fixed label and tick offsets expect. The y
-        /// range covers the finite values of all curves. The frame and labels are drawn in black
-        /// by plotting an all-NaN curve, and each curve then in its own colour.
+        /// Draws the curves with an x axis from Xmin to Xmax (one decade when logPlot) on a white
+        /// 500 x 250 bitmap, in a 400 x 200 box at (60, 15), the size drawPlot's fixed label and
+        /// tick offsets expect. The y range covers the finite values of all curves. The frame and
+        /// labels are drawn in black by plotting an all-NaN curve, and each curve then in its own
+        /// colour. PCF_Plots draws its curves with it too.
         /// </summary>
-        private static Bitmap Plot(double[][] curves, Color[] colors, double Xmax)
+        internal static Bitmap Plot(double[][] curves, Color[] colors, double Xmin, double Xmax, bool logPlot)
         {
             double Ymin = double.PositiveInfinity, Ymax = double.NegativeInfinity;
             foreach (double[] curve in curves)
@@ -281,7 +282,7 @@ namespace WindowsFormsApplication1
                 Ymin = middle - 0.01 * size;
                 Ymax = middle + 0.01 * size;
             }
-            if (!(Xmax > 0) || double.IsInfinity(Xmax)) Xmax = 1;
+            if (!(Xmax > Xmin) || double.IsInfinity(Xmax)) Xmax = Xmin + 1;
 
             Bitmap image = new Bitmap(500, 250);
             using (Graphics g = Graphics.FromImage(image))
@@ -290,7 +291,7 @@ namespace WindowsFormsApplication1
             int points = curves[0].Length;
             double[] frame = new double[points];
             for (int i = 0; i < points; i++) frame[i] = double.NaN;
-            DI.drawPlot(frame, points, 60, 15, 400, 200, 1, Color.Black, ref image, Ymax, Ymin, Xmax, 0, false);
+            DI.drawPlot(frame, points, 60, 15, 400, 200, 1, Color.Black, ref image, Ymax, Ymin, Xmax, Xmin, logPlot);
             for (int c = 0; c < curves.Length; c++)
                 DI.PlotDataPoints(ref curves[c], curves[c].Length, 200, 400, Ymin, Ymax, 60, 15, 1, colors[c], ref image);
             return image;
