@@ -10,22 +10,28 @@ namespace WindowsFormsApplication1
     ///   Pxx Ex = d/dx[(1/n²) d(n² Ex)/dx] + d²Ex/dy² + k0²(n² - n_ref²) Ex,
     ///   Pyy Ey = d²Ey/dx² + d/dy[(1/n²) d(n² Ey)/dy] + k0²(n² - n_ref²) Ey,
     ///   Pxy Ey = d/dx[Ey d(ln n²)/dy],  Pyx Ex = d/dy[Ex d(ln n²)/dx],
-    /// with beta0 = k0 n_ref and a power gain g that adds g/2 to the growth rate. Each step is a
-    /// Crank-Nicolson step split into an x half and a y half (alternating directions, tridiagonal
-    /// solves) for Pxx and Pyy, then the coupling terms over the same step in sub-steps small
-    /// enough to be stable. The window's edges carry Hadley's transparent boundary condition.
+    /// with beta0 = k0 n_ref and a power gain g that adds g/2 to the growth rate; n is the x
+    /// index for Ex and the y index for Ey. Each step is a Crank-Nicolson step split into an x
+    /// half and a y half (alternating directions, tridiagonal solves) of the whole coupled
+    /// operator: the x half holds the x derivatives of Pxx and Pyy and Pxy (a d/dx), the y half
+    /// the y derivatives and Pyx (a d/dy). Each half is block triangular, so the coupling is
+    /// implicit there at no extra cost: the x half solves Ey first and Ex with it, the y half Ex
+    /// first and Ey with it. Where the coupling is strong (high index contrast) a step is cut into
+    /// sub-steps. The window's edges carry Hadley's transparent boundary condition.
     /// </summary>
     public class FD_BPM
     {
         int N;
         double delta;
         double[,] epsX, epsY;
-        Complex[,] halfPotential;           // (k0²(n² - n_ref²) - i g beta0) / 2, one half to each direction
+        Complex[,] halfPotentialX, halfPotentialY;  // (k0²(n² - n_ref²) - i g beta0) / 2, one half to each direction
         Complex c0;                         // dpsi/dz = c0 * P psi
+        Complex a;                          // c0 * (Delta_z / subSteps) / 2
         Sweep exAlongX, exAlongY, eyAlongX, eyAlongY;
         double[,] gradX, gradY;
-        double couplingRate;
-        Complex[,] k1x, k1y, k2x, k2y, tx, ty, sx, sy;
+        bool coupled;
+        int subSteps;
+        double[,] exR, exI, eyR, eyI, hxR, hxI, hyR, hyI, qR, qI;
         Complex[] line;
         double[] subR, subI, diagR, diagI, supR, supI, rhsR, rhsI, cR, cI, dR, dI, xR, xI;
 
@@ -55,7 +61,9 @@ namespace WindowsFormsApplication1
             int skip = Math.Max(1, (N - 1) / 200);
 
             line = new Complex[N];
-            k1x = null;
+            exR = new double[N, N]; exI = new double[N, N]; eyR = new double[N, N]; eyI = new double[N, N];
+            hxR = new double[N, N]; hxI = new double[N, N]; hyR = new double[N, N]; hyI = new double[N, N];
+            qR = new double[N, N]; qI = new double[N, N];
             subR = new double[N]; subI = new double[N]; diagR = new double[N]; diagI = new double[N];
             supR = new double[N]; supI = new double[N]; rhsR = new double[N]; rhsI = new double[N];
             cR = new double[N]; cI = new double[N]; dR = new double[N]; dI = new double[N]; xR = new double[N]; xI = new double[N];
@@ -75,18 +83,19 @@ namespace WindowsFormsApplication1
                             Z1, Z2, Z3, Z4, n1, n2, n3, n4, n5, MaxCoreRadius, MinCoreRadius, Birefringence, BiRef, Silica_Loss);
                     SetMedium(IndexMatrix_X, IndexMatrix_Y, NI ? IndexMatrix2 : null, GainMatrix, GS ? GainMatrix2 : null,
                         k0, beta0, ReferenceIndex, Imag_Z);
-                    gradX = null;
-                    Complex a = c0 * (Delta_z / 2.0);
-                    exAlongX = new Sweep(this, epsX, true, true, a);
-                    exAlongY = new Sweep(this, epsX, false, false, a);
-                    eyAlongX = new Sweep(this, epsY, true, false, a);
-                    eyAlongY = new Sweep(this, epsY, false, true, a);
+                    double g = SemiVectoral ? 0.0 : Gradients();
+                    coupled = g > 0.0;
+                    // sub-steps that keep |a| g / delta, the coupling's size, at most 1
+                    subSteps = Math.Max(1, (int)Math.Ceiling(Complex.Abs(c0) * Delta_z / 2.0 * g / delta));
+                    a = c0 * (Delta_z / 2.0 / subSteps);
+                    exAlongX = new Sweep(this, epsX, halfPotentialX, true, true);
+                    exAlongY = new Sweep(this, epsX, halfPotentialX, false, false);
+                    eyAlongX = new Sweep(this, epsY, halfPotentialY, true, false);
+                    eyAlongY = new Sweep(this, epsY, halfPotentialY, false, true);
                 }
 
-                // A component that is zero stays zero under its own step, so it is skipped.
-                if (!IsZero(Ex)) AdiStep(Ex, exAlongX, exAlongY, Imag_Z);
-                if (!IsZero(Ey)) AdiStep(Ey, eyAlongX, eyAlongY, Imag_Z);
-                if (!SemiVectoral) Couple(Ex, Ey, Delta_z);
+                for (int s = 0; s < subSteps; s++)
+                    AdiStep(Ex, Ey, Imag_Z);
 
                 for (int i = 0; i < N; i++)
                     for (int j = 0; j < N; j++)
@@ -132,7 +141,8 @@ namespace WindowsFormsApplication1
         {
             epsX = new double[N, N];
             epsY = new double[N, N];
-            halfPotential = new Complex[N, N];
+            halfPotentialX = new Complex[N, N];
+            halfPotentialY = new Complex[N, N];
             for (int i = 0; i < N; i++)
                 for (int j = 0; j < N; j++)
                 {
@@ -141,9 +151,9 @@ namespace WindowsFormsApplication1
                     epsX[i, j] = ax * ax;
                     epsY[i, j] = ay * ay;
                     double g = imagZ ? 0.0 : gain[i, j] - (gainDrop != null ? gainDrop[i, j] : 0.0);
-                    // g/2 = c0 * (-i g beta0): the power grows as exp(g z). The x index sets the
-                    // potential of both components here; the y index enters through epsY.
-                    halfPotential[i, j] = new Complex(k0 * k0 * (epsX[i, j] - nRef * nRef), -g * beta0) / 2.0;
+                    // g/2 = c0 * (-i g beta0): the power grows as exp(g z).
+                    halfPotentialX[i, j] = new Complex(k0 * k0 * (epsX[i, j] - nRef * nRef), -g * beta0) / 2.0;
+                    halfPotentialY[i, j] = new Complex(k0 * k0 * (epsY[i, j] - nRef * nRef), -g * beta0) / 2.0;
                 }
         }
 
@@ -158,8 +168,9 @@ namespace WindowsFormsApplication1
         {
             public double[,] Pr, Pi, Mr, Mi, Dr, Di;
 
-            public Sweep(FD_BPM bpm, double[,] eps, bool alongX, bool weighted, Complex a)
+            public Sweep(FD_BPM bpm, double[,] eps, Complex[,] halfPotential, bool alongX, bool weighted)
             {
+                Complex a = bpm.a;
                 int N = bpm.N;
                 double d2 = bpm.delta * bpm.delta;
                 Pr = new double[N, N]; Pi = new double[N, N]; Mr = new double[N, N];
@@ -177,7 +188,7 @@ namespace WindowsFormsApplication1
                             m = 2.0 * em / (e + em) / d2;
                             d = -(2.0 * e / (e + ep) + 2.0 * e / (e + em)) / d2;
                         }
-                        Complex diag = a * (d + bpm.halfPotential[i, j]);
+                        Complex diag = a * (d + halfPotential[i, j]);
                         Pr[i, j] = a.Real * p; Pi[i, j] = a.Imaginary * p;
                         Mr[i, j] = a.Real * m; Mi[i, j] = a.Imaginary * m;
                         Dr[i, j] = diag.Real; Di[i, j] = diag.Imaginary;
@@ -186,30 +197,48 @@ namespace WindowsFormsApplication1
         }
 
         /// <summary>
-        /// One Crank-Nicolson step of one component: (1 - a Lx) E' = (1 + a Ly) E, then
-        /// (1 - a Ly) E'' = (1 + a Lx) E'. After each half the edges across the other direction
-        /// follow the transparent boundary too.
+        /// One Crank-Nicolson step of both components, (1 - a Ax) E' = (1 + a Ay) E, then
+        /// (1 - a Ay) E'' = (1 + a Ax) E', with Ax = [Lxx_x, Pxy; 0, Lyy_x] and
+        /// Ay = [Lxx_y, 0; Pyx, Lyy_y]. Without coupling a component that is zero stays zero and
+        /// is skipped.
         /// </summary>
-        private void AdiStep(Complex[,] E, Sweep sx, Sweep sy, bool imagZ)
+        private void AdiStep(Complex[,] Ex, Complex[,] Ey, bool imagZ)
         {
-            double[,] er = new double[N, N], ei = new double[N, N];
+            bool doX = coupled || !IsZero(Ex), doY = coupled || !IsZero(Ey);
             for (int i = 0; i < N; i++)
                 for (int j = 0; j < N; j++)
                 {
-                    er[i, j] = E[i, j].Real;
-                    ei[i, j] = E[i, j].Imaginary;
+                    exR[i, j] = Ex[i, j].Real; exI[i, j] = Ex[i, j].Imaginary;
+                    eyR[i, j] = Ey[i, j].Real; eyI[i, j] = Ey[i, j].Imaginary;
                 }
-            double[,] hr = new double[N, N], hi = new double[N, N];
-            HalfStep(er, ei, hr, hi, sx, sy, true, imagZ);
-            HalfStep(hr, hi, er, ei, sy, sx, false, imagZ);
+            if (doY)
+            {
+                if (coupled) CouplingTerm(exR, exI, gradX, false);          // a Pyx Ex, explicit
+                HalfStep(eyR, eyI, hyR, hyI, eyAlongX, eyAlongY, true, imagZ);
+            }
+            if (doX)
+            {
+                if (coupled) CouplingTerm(hyR, hyI, gradY, true);           // a Pxy Ey', in both halves
+                HalfStep(exR, exI, hxR, hxI, exAlongX, exAlongY, true, imagZ);
+                HalfStep(hxR, hxI, exR, exI, exAlongY, exAlongX, false, imagZ);
+            }
+            if (doY)
+            {
+                if (coupled) CouplingTerm(exR, exI, gradX, false);          // a Pyx Ex'', implicit
+                HalfStep(hyR, hyI, eyR, eyI, eyAlongY, eyAlongX, false, imagZ);
+            }
             for (int i = 0; i < N; i++)
                 for (int j = 0; j < N; j++)
-                    E[i, j] = new Complex(er[i, j], ei[i, j]);
+                {
+                    if (doX) Ex[i, j] = new Complex(exR[i, j], exI[i, j]);
+                    if (doY) Ey[i, j] = new Complex(eyR[i, j], eyI[i, j]);
+                }
         }
 
         /// <summary>
-        /// Solves (1 - a L_implicit) out = (1 + a L_explicit) in along x (alongX) or y, line by
-        /// line, then sets the edges across the other direction.
+        /// Solves (1 - a L_implicit) out = (1 + a L_explicit) in + q along x (alongX) or y, line
+        /// by line, then sets the edges across the other direction. q is the coupling term when
+        /// the step is coupled.
         /// </summary>
         private void HalfStep(double[,] inR, double[,] inI, double[,] outR, double[,] outI, Sweep imp, Sweep exp, bool alongX, bool imagZ)
         {
@@ -234,6 +263,7 @@ namespace WindowsFormsApplication1
                         sr += exp.Mr[i, j] * nr - exp.Mi[i, j] * ni;
                         si += exp.Mr[i, j] * ni + exp.Mi[i, j] * nr;
                     }
+                    if (coupled) { sr += qR[i, j]; si += qI[i, j]; }
                     rhsR[k] = sr; rhsI[k] = si;
                     supR[k] = -imp.Pr[i, j]; supI[k] = -imp.Pi[i, j];
                     subR[k] = -imp.Mr[i, j]; subI[k] = -imp.Mi[i, j];
@@ -326,80 +356,41 @@ namespace WindowsFormsApplication1
         }
 
         /// <summary>
-        /// The coupling dEx/dz = c0 Pxy Ey, dEy/dz = c0 Pyx Ex over one step, by fourth-order
-        /// Runge-Kutta in as many sub-steps as keep each one well inside its stability limit.
+        /// d(ln eps_x)/dx and d(ln eps_y)/dy by central differences, zero on the edges; returns
+        /// the largest size, zero when there is no coupling.
         /// </summary>
-        private void Couple(Complex[,] Ex, Complex[,] Ey, double dz)
+        private double Gradients()
         {
-            if (gradX == null)
-            {
-                // d(ln eps_x)/dx and d(ln eps_y)/dy by central differences, zero on the edges
-                gradX = new double[N, N]; gradY = new double[N, N];
-                double g = 0.0;
-                for (int i = 1; i < N - 1; i++)
-                    for (int j = 1; j < N - 1; j++)
-                    {
-                        gradX[i, j] = (Math.Log(epsX[i + 1, j]) - Math.Log(epsX[i - 1, j])) / (2.0 * delta);
-                        gradY[i, j] = (Math.Log(epsY[i, j + 1]) - Math.Log(epsY[i, j - 1])) / (2.0 * delta);
-                        g = Math.Max(g, Math.Max(Math.Abs(gradX[i, j]), Math.Abs(gradY[i, j])));
-                    }
-                couplingRate = Complex.Abs(c0) * g / delta;
-                if (k1x == null)
+            gradX = new double[N, N]; gradY = new double[N, N];
+            double g = 0.0;
+            for (int i = 1; i < N - 1; i++)
+                for (int j = 1; j < N - 1; j++)
                 {
-                    k1x = new Complex[N, N]; k1y = new Complex[N, N]; k2x = new Complex[N, N]; k2y = new Complex[N, N];
-                    tx = new Complex[N, N]; ty = new Complex[N, N]; sx = new Complex[N, N]; sy = new Complex[N, N];
+                    gradX[i, j] = (Math.Log(epsX[i + 1, j]) - Math.Log(epsX[i - 1, j])) / (2.0 * delta);
+                    gradY[i, j] = (Math.Log(epsY[i, j + 1]) - Math.Log(epsY[i, j - 1])) / (2.0 * delta);
+                    g = Math.Max(g, Math.Max(Math.Abs(gradX[i, j]), Math.Abs(gradY[i, j])));
                 }
-            }
-            if (couplingRate == 0.0) return;
-            int steps = Math.Max(1, (int)Math.Ceiling(dz * couplingRate / 0.5));
-            double h = dz / steps;
-            for (int s = 0; s < steps; s++)
-            {
-                // RK4 with the sum of k1 + 2 k2 + 2 k3 + k4 gathered in (sx, sy)
-                Coupling(Ex, Ey, k1x, k1y);
-                Stage(Ex, Ey, k1x, k1y, h / 2, 1.0);
-                Coupling(tx, ty, k2x, k2y);
-                Stage(Ex, Ey, k2x, k2y, h / 2, 2.0);
-                Coupling(tx, ty, k1x, k1y);
-                Stage(Ex, Ey, k1x, k1y, h, 2.0);
-                Coupling(tx, ty, k2x, k2y);
-                for (int i = 0; i < N; i++)
-                    for (int j = 0; j < N; j++)
-                    {
-                        Ex[i, j] += h / 6.0 * (sx[i, j] + k2x[i, j]);
-                        Ey[i, j] += h / 6.0 * (sy[i, j] + k2y[i, j]);
-                    }
-            }
+            return g;
         }
 
         /// <summary>
-        /// (tx, ty) = E + h k for the next stage, and k added to the running sum with its weight
-        /// (the first stage starts the sum).
+        /// q = a Pxy Ey = a d/dx[Ey d(ln eps_y)/dy] (alongX, grad = gradY) or
+        /// q = a Pyx Ex = a d/dy[Ex d(ln eps_x)/dx] (grad = gradX), central differences, zero on
+        /// the edges of the derivative's direction.
         /// </summary>
-        private void Stage(Complex[,] Ex, Complex[,] Ey, Complex[,] kx, Complex[,] ky, double h, double weight)
+        private void CouplingTerm(double[,] eR, double[,] eI, double[,] grad, bool alongX)
         {
+            double fr = a.Real / (2.0 * delta), fi = a.Imaginary / (2.0 * delta);
             for (int i = 0; i < N; i++)
                 for (int j = 0; j < N; j++)
                 {
-                    tx[i, j] = Ex[i, j] + h * kx[i, j];
-                    ty[i, j] = Ey[i, j] + h * ky[i, j];
-                    if (weight == 1.0) { sx[i, j] = kx[i, j]; sy[i, j] = ky[i, j]; }
-                    else { sx[i, j] += weight * kx[i, j]; sy[i, j] += weight * ky[i, j]; }
-                }
-        }
-
-        /// <summary>
-        /// kx = c0 Pxy Ey = c0 d/dx[Ey d(ln eps_y)/dy], ky = c0 Pyx Ex = c0 d/dy[Ex d(ln eps_x)/dx],
-        /// central differences.
-        /// </summary>
-        private void Coupling(Complex[,] Ex, Complex[,] Ey, Complex[,] kx, Complex[,] ky)
-        {
-            Complex f = c0 / (2.0 * delta);
-            for (int i = 0; i < N; i++)
-                for (int j = 0; j < N; j++)
-                {
-                    kx[i, j] = (i > 0 && i < N - 1) ? f * (Ey[i + 1, j] * gradY[i + 1, j] - Ey[i - 1, j] * gradY[i - 1, j]) : Complex.Zero;
-                    ky[i, j] = (j > 0 && j < N - 1) ? f * (Ex[i, j + 1] * gradX[i, j + 1] - Ex[i, j - 1] * gradX[i, j - 1]) : Complex.Zero;
+                    int k = alongX ? i : j;
+                    if (k == 0 || k == N - 1) { qR[i, j] = qI[i, j] = 0.0; continue; }
+                    int ip = alongX ? i + 1 : i, jp = alongX ? j : j + 1, im = alongX ? i - 1 : i, jm = alongX ? j : j - 1;
+                    double dr = eR[ip, jp] * grad[ip, jp] - eR[im, jm] * grad[im, jm];
+                    double di = eI[ip, jp] * grad[ip, jp] - eI[im, jm] * grad[im, jm];
+                    qR[i, j] = fr * dr - fi * di;
+                    qI[i, j] = fr * di + fi * dr;
                 }
         }
 

@@ -211,6 +211,7 @@ namespace WindowsFormsApplication1
                     DrawInputImages(true);
                     clearOutput();
                     ProjectSaved = false;
+                    displayTextOnMainWindow();
                 }
                 catch (FormatException fe) { System.Windows.Forms.MessageBox.Show(fe.Message); }
                 catch (Exception exc) { System.Windows.Forms.MessageBox.Show(exc.Message); }

@@ -53,6 +53,8 @@ namespace WindowsFormsApplication1.Tests
                 Assert.Equal(1.55e-6, ui.Get<double>("Wavelength"));
                 Assert.Equal(5e-5 / 200, ui.Get<double>("delta"), 15);
                 Assert.Equal(1e-3, Power(ui, "InputField_X"), 6);
+                Assert.Equal("1.550E-6", ui.Text("label_wavelength"));
+                Assert.Equal("5.000E-5 m", ui.Text("label_dimension"));
             }
         }
 
