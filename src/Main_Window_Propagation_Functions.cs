@@ -331,7 +331,7 @@ namespace WindowsFormsApplication1
                 OutputPower_X = MM.PowerInBeam(ref fieldFile, delta);
             else 
                 OutputPower_Y = MM.PowerInBeam(ref fieldFile, delta);
-            double N = MM.EffectiveIndexNumerator(ref fieldFile, ref IndexMatrix_X, 
+            double N = MM.EffectiveIndexNumerator(ref fieldFile, ref X ? ref IndexMatrix_X : ref IndexMatrix_Y, 
                                                 delta, Max_Radius, Wavelength);
             if (X) N /= OutputPower_X;
             else N /= OutputPower_Y;

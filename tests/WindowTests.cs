@@ -403,6 +403,11 @@ namespace WindowsFormsApplication1.Tests
                 });
                 Assert.Equal(1.02 * ui.Get<double[,]>("IndexMatrix_X")[C, C], ui.Get<double[,]>("IndexMatrix_Y")[C, C], 12);
                 Assert.Equal("True", ui.Text("label_Birefringence"));
+                // every index is 2 % higher for Y, so the Y mode index is about 2 % above X's
+                ui.Click("radioButton_fortyFiveDeg");
+                ui.Propagate(2e-6, 1e-6);
+                double hp = double.Parse(ui.Text("label_Mode_HP_eff_index")), vp = double.Parse(ui.Text("label_Mode_VP_eff_index"));
+                Assert.InRange(vp - hp, 0.018 * hp, 0.022 * hp);
             }
         }
 
