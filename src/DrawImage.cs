@@ -15,9 +15,9 @@ namespace WindowsFormsApplication1
         {
             int side = XYImage.GetLength(0);
 
-            // Integer division; when Scale*(side-1) is under 200 this is 0 and the next line
-            // divides by zero. Scale is expected to be at least 1 with side - 1 of at least 200.
-            int interpolation = Scale * (side - 1) / 200;
+            // Integer division; when Scale*(side-1) is under 200 every sample is taken, so a
+            // side of 101 gives a 101 x 101 bitmap.
+            int interpolation = Math.Max(1, Scale * (side - 1) / 200);
             int SizeScale = (side - 1) / interpolation;
             int sizeInterpolation = (side - 1) / interpolation + 1;
 
@@ -95,9 +95,10 @@ namespace WindowsFormsApplication1
             drawString(x_origin - 50, y_origin + 5, string.Format("{0:0.00E0}", Ymax), scale - 1, Color.Black, ref image);
 
             // Tick step is one power of ten below the range's magnitude. Example: range 0.5 gives
-            // log10 ≈ -0.3, rounded to 0, so the step is 0.1 and there are 5 candidate ticks.
-            int top_num_expo = Convert.ToInt32(Math.Log10((Ymax - Ymin)));
-            int num_yaxis_values = Convert.ToInt32((Ymax - Ymin) / Math.Pow(10, top_num_expo - 1));
+            // log10 ≈ -0.3, rounded to 0, so the step is 0.1 and there are 5 candidate ticks. A
+            // flat range has no ticks.
+            int top_num_expo = Ymax > Ymin ? Convert.ToInt32(Math.Log10((Ymax - Ymin))) : 0;
+            int num_yaxis_values = Ymax > Ymin ? Convert.ToInt32((Ymax - Ymin) / Math.Pow(10, top_num_expo - 1)) : 0;
             // Ymin in step units; rounded below to find where the first tick value begins.
             double intervalPerPixel_Yaxis = Ymin / Math.Pow(10, top_num_expo - 1);
 
@@ -117,7 +118,7 @@ namespace WindowsFormsApplication1
                 // to 200.
                 pixel_y = 200 - Convert.ToInt32(200 * (j_Yaxis - Ymin) / (Ymax - Ymin));
                 // Drops ticks too near the top edge or the Ymin label at the bottom.
-                if (pixel_y > y_origin+7 && pixel_y < (y_origin + 175))
+                if (pixel_y > 7 && pixel_y < 175)
                 {
                     drawLine(x_origin, x_origin + 5, y_origin + pixel_y, y_origin + pixel_y, scale - 1, color, ref image);//draw y tics
                     yaxisVal = string.Format("{0:0.00E0}", j_Yaxis);
@@ -162,7 +163,7 @@ namespace WindowsFormsApplication1
                     double j_Yaxis = (Convert.ToInt32(intervalPerPixel_Yaxis) + intervalPixel_Yaxis) * Math.Pow(10, top_num_expo - 1);
                     // Assumes a 400-pixel-wide axis, mirroring the fixed 200 used for y.
                     pixel_x = Convert.ToInt32(400 * (j_Yaxis - Xmin) / (Xmax - Xmin));
-                    if (pixel_x < x_origin + 300)
+                    if (pixel_x < 300)
                     {
                         drawLine(x_origin + pixel_x, x_origin + pixel_x, y_origin + 194, y_origin + 199, scale - 1, color, ref image);//draw x tics
                         yaxisVal = string.Format("{0:0.00E0}", j_Yaxis) ;
@@ -172,9 +173,9 @@ namespace WindowsFormsApplication1
             }
         }
         /// <summary>
-        /// Plots each sample as a dot joined to the one before. Samples outside the box are not
-        /// drawn, and the segment after them is left out so lines never reach back from off the
-        /// plot.
+        /// Plots each sample as a dot joined to the one before. Samples outside the box, NaN or
+        /// infinite are not drawn, and the segment after them is left out so lines never reach
+        /// back from off the plot or across a gap.
         /// </summary>
         public void PlotDataPoints(ref double[] data, int DataPoints, int boxHeight, int boxWidth, double Ymin, double Ymax, int x_origin, int y_origin, int scale, Color color, ref Bitmap image)
         {
@@ -190,7 +191,7 @@ namespace WindowsFormsApplication1
             x_axis_spacing = boxWidth / (DataPoints - 1);
             for (int i = 0; i < DataPoints; i++)
             {
-                if (Double.IsInfinity(data[i]) || Double.IsNaN(data[i])) continue;  // skip this pixel if index is infinity or NAN
+                if (Double.IsInfinity(data[i]) || Double.IsNaN(data[i])) { pointConnection = false; continue; }  // skip this pixel if index is infinity or NAN
                 // A flat or inverted range puts every point on the bottom edge instead of dividing
                 // by zero.
                 if (Ymax > Ymin)
@@ -687,8 +688,8 @@ namespace WindowsFormsApplication1
             }
         }
         /// <summary>
-        /// Asks for a path and writes the image; AddExtension with DefaultExt makes a bare name end
-        /// in ".bmp".
+        /// Asks for a path and writes the image as a BMP; AddExtension with DefaultExt makes a bare
+        /// name end in ".bmp".
         /// </summary>
         public void saveImageBPM(Image imageBox)
         {
@@ -702,9 +703,7 @@ namespace WindowsFormsApplication1
             // Cancelling leaves FileName empty, so nothing is written.
             if (save_dlg1.FileName.Length > 0)
             {
-                // Image.Save with only a path writes in the image's raw format, not always BMP,
-                // whatever the extension.
-                imageBox.Save(save_dlg1.FileName);
+                imageBox.Save(save_dlg1.FileName, System.Drawing.Imaging.ImageFormat.Bmp);
             }
         }
     }

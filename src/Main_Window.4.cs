@@ -14,9 +14,9 @@ namespace WindowsFormsApplication1
             int xx = 0, yy = 0;
             double IntPhasePointerValue = 0.0;
             double IntensityPointerValue = 0.0;
-            // Grid cells per displayed pixel, assuming the image is about 200 pixels wide; with Nx
-            // = 401 this is 2, and with Nx below 201 it is 0, so every click reads point [0,0].
-            int ResoReduction = (Nx - 1) / 200;
+            // Grid cells per displayed pixel, as DrawMatrix takes them: with Nx = 401 this is 2,
+            // and with Nx below 401 it is 1.
+            int ResoReduction = Math.Max(1, (Nx - 1) / 200);
 
             // Screen position minus form, group box and picture box offsets; the 3 and 25 are
             // fixed border and title offsets.

@@ -78,17 +78,16 @@ namespace WindowsFormsApplication1
                         //***************************Check and Initial Values*******************************/
                         CheckForIndexLessThanOne();
                         CD = "Segmented Hexagonal";
-                        // The loop runs only when Seg_Core_Rings is below 2. Each pass resets the
-                        // same core range, from the count for Seg_Core_Rings rings up to the count
-                        // for one more ring, to the cladding index. The index i is not used inside
-                        // the loop.
+                        // The loop runs only when Seg_Core_Rings is below 2. Each pass i resets
+                        // ring i + 1's cores, from the count for i rings up to the count for one
+                        // more ring, to the cladding index, so every unused ring is cladding.
                         for (int i = Seg_Core_Rings; i < 2; i++)
                         {
                             // TaperedFiber still holds the previous fiber's value here, because it
                             // is cleared only after this loop. These core counts are computed with
                             // that earlier setting.
-                            int endCore = HC_Tools.findNumberOfCores(Seg_Core_Rings + 1, CD, TaperedFiber, Cores_in_Ring);
-                            int startCore = HC_Tools.findNumberOfCores(Seg_Core_Rings, CD, TaperedFiber, Cores_in_Ring);
+                            int endCore = HC_Tools.findNumberOfCores(i + 1, CD, TaperedFiber, Cores_in_Ring);
+                            int startCore = HC_Tools.findNumberOfCores(i, CD, TaperedFiber, Cores_in_Ring);
                             for (int b = startCore; b < endCore; b++)
                                 Seg_HexCoreIndex[b] = Silica_Index;
                         }

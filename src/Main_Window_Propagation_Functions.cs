@@ -322,8 +322,8 @@ namespace WindowsFormsApplication1
         }
         /// <summary>
         /// Effective index is n = sqrt(N/P)·λ/2π. This also writes the matching output power as a
-        /// side effect, which the caller then rescales. The Y polarisation also uses IndexMatrix_X
-        /// here.
+        /// side effect, which the caller then rescales. Each polarisation uses its own index
+        /// matrix.
         /// </summary>
         private double calculateEffIndex(ref ComplexNumber[,] fieldFile, bool X)
         {
@@ -646,16 +646,16 @@ namespace WindowsFormsApplication1
         }
 
         /// <summary>
-        /// Converts the screen cursor position to a grid cell. The image shows 201 pixels, so each
-        /// pixel covers (Nx-1)/200 cells. For example, at Nx=401 pixel 50 maps to cell 100. The
-        /// fixed offsets of 3 and 25 stand in for the window border and title bar. The result is
-        /// clamped to the grid.
+        /// Converts the screen cursor position to a grid cell. As DrawMatrix draws the image, each
+        /// pixel covers (Nx-1)/200 cells, or one below Nx = 401. For example, at Nx=401 pixel 50
+        /// maps to cell 100. The fixed offsets of 3 and 25 stand in for the window border and
+        /// title bar. The result is clamped to the grid.
         /// </summary>
         private void PictureBox_OutX_MouseClick(object sender, MouseEventArgs e)
         {
             int X = 0, Y = 0;
             double angle = 0.0, I = 0.0;
-            int skipValue = (Nx - 1) / 200;
+            int skipValue = Math.Max(1, (Nx - 1) / 200);
             X = Cursor.Position.X - PictureBox_OutX.Location.X - Location.X - groupBox_output.Location.X - 3;
             Y = Cursor.Position.Y - PictureBox_OutX.Location.Y - Location.Y - groupBox_output.Location.Y - 25;
             X *= skipValue;

@@ -162,6 +162,25 @@ namespace WindowsFormsApplication1.Tests
             Bitmap colour = di.DrawMatrix(ref m, "", 0, 1, 20e-6, "Color", 1, true);
             Assert.Equal(Color.FromArgb(255, 0, 0).ToArgb(), colour.GetPixel(0, 0).ToArgb());
             Assert.Equal(Color.FromArgb(0, 0, 255).ToArgb(), colour.GetPixel(5, 5).ToArgb());
+            double[,] small = new double[101, 101];
+            Assert.Equal(101, di.DrawMatrix(ref small, "", 0, 1, 20e-6, "Grayscale", 1, true).Width);
+        }
+
+        [Fact]
+        public void PlotsTakeAFlatCurveAndLeaveGapsAtMissingSamples()
+        {
+            DrawImage di = new DrawImage();
+            Bitmap flat = new Bitmap(500, 250);
+            di.drawPlot(new double[] { 2, 2, 2 }, 3, 60, 15, 400, 200, 1, Color.Red, ref flat, 2, 2, 1, 0, false);
+            Assert.Equal(Color.Red.ToArgb(), flat.GetPixel(260, 215).ToArgb());
+            Bitmap gaps = new Bitmap(500, 250);
+            double[] data = { double.NaN, 0, double.NaN, 1 };
+            di.PlotDataPoints(ref data, 4, 200, 400, 0, 1, 60, 15, 1, Color.Red, ref gaps);
+            int drawn = 0;
+            for (int x = 0; x < 500; x++)
+                for (int y = 0; y < 250; y++)
+                    if (gaps.GetPixel(x, y).A != 0) drawn++;
+            Assert.InRange(drawn, 2, 18);   // the two dots, no line from the corner or across the gap
         }
     }
 }

@@ -164,6 +164,12 @@ namespace WindowsFormsApplication1.Tests
                 Assert.Equal(1.47, n[C, C], 6);
                 Assert.Equal(1.46, n[At(ui, 4e-6), C], 6);
                 Assert.Equal(1.45, n[At(ui, 10e-6), C], 6);
+                ui.Click("segmentedHexToolStripMenuItem", f =>
+                {
+                    SegmentedHexagonal d = (SegmentedHexagonal)f;
+                    d.numericUpDown_Rings.Value = 0; d.textBox_Ref_Index_Core_18.Text = "1.47";
+                });
+                Assert.Equal(1.45, ui.Get<double[]>("Seg_HexCoreIndex")[18]);   // rings left out are cladding
             }
         }
 
@@ -364,17 +370,31 @@ namespace WindowsFormsApplication1.Tests
             {
                 ui.Click("radioButton_fortyFiveDeg");
                 ui.Propagate();
-                foreach (string side in new[] { "X", "Y" })
-                {
-                    PictureBox box = ui.Get<PictureBox>("PictureBox_Out" + side);
-                    Control group = ui.Get<Control>("groupBox_output");
-                    // the handlers take the screen position less the window, group and image offsets and 3, 25
-                    Cursor.Position = new Point(C + box.Location.X + ui.W.Location.X + group.Location.X + 3,
-                        C + box.Location.Y + ui.W.Location.Y + group.Location.Y + 25);
-                    ui.Call(side == "X" ? "PictureBox_OutX_MouseClick" : "PictureBox_OutY_MouseClick_1", box, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
-                    ComplexNumber e = ui.Get<ComplexNumber[,]>("OutputField_" + side)[C, C];
-                    Assert.Equal(string.Format("{0:0.000E0},  {1:0.000} radians", CM.Intensity(e), Math.Atan2(e.Im, e.Re)), ui.Text("textBox_IandPhase_" + side));
-                }
+                ClickBothOutputImages(ui, C);
+                // a project with a 101-point grid: each pixel of its images is one cell
+                string project = Path.Combine(ui.Folder, "small.txt");
+                ui.Click("saveFileToolStripMenuItem", null, project);
+                File.WriteAllText(project, File.ReadAllText(project).Replace("Matrix Dimension: 201", "Matrix Dimension: 101"));
+                ui.Click("openToolStripMenuItem", null, project);
+                Assert.Equal(101, ui.Get<PictureBox>("PictureBox1").Image.Width);
+                ui.Propagate();
+                ClickBothOutputImages(ui, 40);
+            }
+        }
+
+        static void ClickBothOutputImages(Ui ui, int pixel)
+        {
+            ui.W.Location = Point.Empty;   // the cursor stays on the screen
+            foreach (string side in new[] { "X", "Y" })
+            {
+                PictureBox box = ui.Get<PictureBox>("PictureBox_Out" + side);
+                Control group = ui.Get<Control>("groupBox_output");
+                // the handlers take the screen position less the window, group and image offsets and 3, 25
+                Cursor.Position = new Point(pixel + box.Location.X + ui.W.Location.X + group.Location.X + 3,
+                    pixel + box.Location.Y + ui.W.Location.Y + group.Location.Y + 25);
+                ui.Call(side == "X" ? "PictureBox_OutX_MouseClick" : "PictureBox_OutY_MouseClick_1", box, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                ComplexNumber e = ui.Get<ComplexNumber[,]>("OutputField_" + side)[pixel, pixel];
+                Assert.Equal(string.Format("{0:0.000E0},  {1:0.000} radians", CM.Intensity(e), Math.Atan2(e.Im, e.Re)), ui.Text("textBox_IandPhase_" + side));
             }
         }
 
