@@ -193,7 +193,7 @@ namespace WindowsFormsApplication1
                         button_Propagate.Enabled = false;
                         Invalidate();
 
-                        int i = openFileDialog1.SafeFileName.IndexOf('.');
+                        int i = openFileDialog1.SafeFileName.LastIndexOf('.');
                         textBox_Project_Name.Text = openFileDialog1.SafeFileName.Remove(i);
                         int ReferenceNx = Nx;
 
@@ -228,13 +228,12 @@ namespace WindowsFormsApplication1
                             if (File.Exists(filenameNoExtension + ".agx"))
                             {
                                 button_Peak_I.Enabled = false;
-                                openFileStream = File.Open(filenameNoExtension + ".agx", System.IO.FileMode.Open);
-                                for (k = 0; k < 201; k++)
-                                {
-                                    E_center_X[k] = (ComplexNumber)formatter.Deserialize(openFileStream);
-                                }
+                                using (openFileStream = File.Open(filenameNoExtension + ".agx", System.IO.FileMode.Open))
+                                    for (k = 0; k < 201; k++)
+                                    {
+                                        E_center_X[k] = (ComplexNumber)formatter.Deserialize(openFileStream);
+                                    }
 
-                                openFileStream.Close();
                                 if (!MM.IsZero(ref E_center_X)) //profile is nonzero; indicates that ASE or similar events occurred and profile is meaningful
                                     button_Peak_I.Enabled = true; ;
                             }
@@ -246,13 +245,12 @@ namespace WindowsFormsApplication1
                             if (File.Exists(filenameNoExtension + ".agy"))
                             {
                                 button_Peak_I_Y.Enabled = false;
-                                openFileStream = File.Open(filenameNoExtension + ".agy", System.IO.FileMode.Open);
-                                for (k = 0; k < 201; k++)
-                                {
-                                    E_center_Y[k] = (ComplexNumber)formatter.Deserialize(openFileStream);
-                                }
+                                using (openFileStream = File.Open(filenameNoExtension + ".agy", System.IO.FileMode.Open))
+                                    for (k = 0; k < 201; k++)
+                                    {
+                                        E_center_Y[k] = (ComplexNumber)formatter.Deserialize(openFileStream);
+                                    }
 
-                                openFileStream.Close();
                                 if (!MM.IsZero(ref E_center_Y)) //profile is nonzero; indicates that ASE or similar events occurred and profile is meaningful
                                     button_Peak_I_Y.Enabled = true; ;
                             }
@@ -383,86 +381,79 @@ namespace WindowsFormsApplication1
         /// <param name="fileVectorLen"> is Nx when this filename and array were saved</param>
         private void readInputField(string filename, int fileVectorLen)
         {
-            Stream openFileStream = File.Open(filename, System.IO.FileMode.Open);
-            for (int test1 = 0; test1 < fileVectorLen; test1++)
-            {
-                for (int test2 = 0; test2 < fileVectorLen; test2++)
+            using (Stream openFileStream = File.Open(filename, System.IO.FileMode.Open))
+                for (int test1 = 0; test1 < fileVectorLen; test1++)
                 {
-                    InputField[test1, test2] = (ComplexNumber)formatter.Deserialize(openFileStream);
+                    for (int test2 = 0; test2 < fileVectorLen; test2++)
+                    {
+                        InputField[test1, test2] = (ComplexNumber)formatter.Deserialize(openFileStream);
+                    }
                 }
-            }
-            openFileStream.Close();
         }
         private void readInputFieldX(string filename, int fileVectorLen)
         {
-            Stream openFileStream = File.Open(filename, System.IO.FileMode.Open);
-            for (int test1 = 0; test1 < fileVectorLen; test1++)
-            {
-                for (int test2 = 0; test2 < fileVectorLen; test2++)
+            using (Stream openFileStream = File.Open(filename, System.IO.FileMode.Open))
+                for (int test1 = 0; test1 < fileVectorLen; test1++)
                 {
-                    InputField_X[test1, test2] = (ComplexNumber)formatter.Deserialize(openFileStream);
+                    for (int test2 = 0; test2 < fileVectorLen; test2++)
+                    {
+                        InputField_X[test1, test2] = (ComplexNumber)formatter.Deserialize(openFileStream);
+                    }
                 }
-            }
-            openFileStream.Close();
         }
         private void readInputFieldY(string filename, int fileVectorLen)
         {
-            Stream openFileStream = File.Open(filename, System.IO.FileMode.Open);
-            for (int test1 = 0; test1 < fileVectorLen; test1++)
-            {
-                for (int test2 = 0; test2 < fileVectorLen; test2++)
+            using (Stream openFileStream = File.Open(filename, System.IO.FileMode.Open))
+                for (int test1 = 0; test1 < fileVectorLen; test1++)
                 {
-                    InputField_Y[test1, test2] = (ComplexNumber)formatter.Deserialize(openFileStream);
+                    for (int test2 = 0; test2 < fileVectorLen; test2++)
+                    {
+                        InputField_Y[test1, test2] = (ComplexNumber)formatter.Deserialize(openFileStream);
+                    }
                 }
-            }
-            openFileStream.Close();
         }
         private void readOutputField_X(string filename, int fileVectorLen)
         {
-            Stream openFileStream = File.Open(filename, System.IO.FileMode.Open);
-            for (int test1 = 0; test1 < fileVectorLen; test1++)
-            {
-                for (int test2 = 0; test2 < fileVectorLen; test2++)
+            using (Stream openFileStream = File.Open(filename, System.IO.FileMode.Open))
+                for (int test1 = 0; test1 < fileVectorLen; test1++)
                 {
-                    OutputField_X[test1, test2] = (ComplexNumber)formatter.Deserialize(openFileStream);
+                    for (int test2 = 0; test2 < fileVectorLen; test2++)
+                    {
+                        OutputField_X[test1, test2] = (ComplexNumber)formatter.Deserialize(openFileStream);
+                    }
                 }
-            }
-            openFileStream.Close();
         }
 
         private void readOutputField_Y(string filename, int fileVectorLen)
         {
-            Stream openFileStream = File.Open(filename, System.IO.FileMode.Open);
-            for (int test1 = 0; test1 < fileVectorLen; test1++)
-            {
-                for (int test2 = 0; test2 < fileVectorLen; test2++)
+            using (Stream openFileStream = File.Open(filename, System.IO.FileMode.Open))
+                for (int test1 = 0; test1 < fileVectorLen; test1++)
                 {
-                    OutputField_Y[test1, test2] = (ComplexNumber)formatter.Deserialize(openFileStream);
+                    for (int test2 = 0; test2 < fileVectorLen; test2++)
+                    {
+                        OutputField_Y[test1, test2] = (ComplexNumber)formatter.Deserialize(openFileStream);
+                    }
                 }
-            }
-            openFileStream.Close();
         }
 
         private void readBeamProfile_X(string filename, int fileLength)
         {
-            Stream openFileStream = File.Open(filename, System.IO.FileMode.Open);
-            for (int test1 = 0; test1 < fileLength; test1++)
-            {
-                for (int test2 = 0; test2 < fileLength; test2++)
-                    BeamProfileMatrix_X[test1, test2] = (double)formatter.Deserialize(openFileStream);
-            }
-            openFileStream.Close();
+            using (Stream openFileStream = File.Open(filename, System.IO.FileMode.Open))
+                for (int test1 = 0; test1 < fileLength; test1++)
+                {
+                    for (int test2 = 0; test2 < fileLength; test2++)
+                        BeamProfileMatrix_X[test1, test2] = (double)formatter.Deserialize(openFileStream);
+                }
         }
 
         private void readBeamProfile_Y(string filename, int fileLength)
         {
-            Stream openFileStream = File.Open(filename, System.IO.FileMode.Open);
-            for (int test1 = 0; test1 < fileLength; test1++)
-            {
-                for (int test2 = 0; test2 < fileLength; test2++)
-                    BeamProfileMatrix_Y[test1, test2] = (double)formatter.Deserialize(openFileStream);
-            }
-            openFileStream.Close();
+            using (Stream openFileStream = File.Open(filename, System.IO.FileMode.Open))
+                for (int test1 = 0; test1 < fileLength; test1++)
+                {
+                    for (int test2 = 0; test2 < fileLength; test2++)
+                        BeamProfileMatrix_Y[test1, test2] = (double)formatter.Deserialize(openFileStream);
+                }
         }
 
 
@@ -484,6 +475,7 @@ namespace WindowsFormsApplication1
 
             if (saveFileDialog1.ShowDialog() == DialogResult.OK)
             {
+                Stream SaveFileStream = null;
                 try
                 {
                     button_Propagate.Enabled = false;
@@ -495,7 +487,6 @@ namespace WindowsFormsApplication1
                     string filenameNoExtension = saveFileDialog1.FileName.Remove(i);
                     int j = filenameNoExtension.LastIndexOf('\\');
                     if (j > 0) textBox_Project_Name.Text = filenameNoExtension.Substring(j + 1);
-                    Stream SaveFileStream;
 
 
                     //saving input_x profile file
@@ -582,6 +573,11 @@ namespace WindowsFormsApplication1
                 {
                     MessageBox.Show(ex.Message);
                 }
+                finally
+                {
+                    // A failed write leaves its stream open; closing a closed one does nothing.
+                    if (SaveFileStream != null) SaveFileStream.Close();
+                }
             }
             button_Propagate.Enabled = true;
             statusInfo("", Color.White, Color.PowderBlue);
@@ -592,7 +588,7 @@ namespace WindowsFormsApplication1
             string returnString = inputString;
             int i;
             i = inputString.IndexOf(removeCharacter);
-            if (i > 0)
+            if (i >= 0)
             {
                 do
                 {
@@ -601,7 +597,7 @@ namespace WindowsFormsApplication1
                     returnString = returnString + replaceChar + temp;
                     i = returnString.IndexOf(removeCharacter);
                 }
-                while (i > 0);
+                while (i >= 0);
             }
             return returnString;
         }
@@ -616,12 +612,12 @@ namespace WindowsFormsApplication1
             saveFileDialog1.ShowDialog();
             if (saveFileDialog1.FileName.Length > 0)
             {
-                PictureBox1.Image.Save(saveFileDialog1.FileName + "_Index.bmp");
-                PictureBox2.Image.Save(saveFileDialog1.FileName + "_Gain.bmp");
-                PictureBox_Input_X.Image.Save(saveFileDialog1.FileName + "_InputX.bmp");
-                PictureBox_Input_Y.Image.Save(saveFileDialog1.FileName + "_InputY.bmp");
-                PictureBox_OutX.Image.Save(saveFileDialog1.FileName + "_OutputX.bmp");
-                PictureBox_OutY.Image.Save(saveFileDialog1.FileName + "_OutputY.bmp");
+                PictureBox1.Image.Save(saveFileDialog1.FileName + "_Index.bmp", ImageFormat.Bmp);
+                PictureBox2.Image.Save(saveFileDialog1.FileName + "_Gain.bmp", ImageFormat.Bmp);
+                PictureBox_Input_X.Image.Save(saveFileDialog1.FileName + "_InputX.bmp", ImageFormat.Bmp);
+                PictureBox_Input_Y.Image.Save(saveFileDialog1.FileName + "_InputY.bmp", ImageFormat.Bmp);
+                PictureBox_OutX.Image.Save(saveFileDialog1.FileName + "_OutputX.bmp", ImageFormat.Bmp);
+                PictureBox_OutY.Image.Save(saveFileDialog1.FileName + "_OutputY.bmp", ImageFormat.Bmp);
             }
             button_Propagate.Enabled = true;
         }
@@ -633,6 +629,7 @@ namespace WindowsFormsApplication1
 
         private void readData(string fileName)
         {
+            FileTitle = "";   // a file without a title line must not pass on the last project's
             using (StreamReader sr = new StreamReader(fileName))
             {
                 while (fileName != null)

@@ -341,15 +341,12 @@ namespace WindowsFormsApplication1
 
                             InputField = MM.Add(InputField, Hx_Temp);
                         }
+                        AdjustInputPowerLevel();
                     }
                     else
                     {
                         MessageBox.Show("The currently selected mode does not exist for this structure.");
                     }
-
-                    // This also runs when the mode check failed, so it scales whatever InputField
-                    // already held.
-                    AdjustInputPowerLevel();
                 }
                 else
                 {

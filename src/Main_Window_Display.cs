@@ -34,14 +34,12 @@ namespace WindowsFormsApplication1
                 Pin_Y = InputPower_Y;
             }
 
-            // The guard tests InputPower_X, while the divisor may be FirstInputPower_X. If that
-            // first value is zero, the log of an infinite ratio gets formatted.
-            if (InputPower_X > 0)
+            if (Pin_X > 0)
                 label_power_gain_X.Text = String.Format("{0:0.00E0}", 10*Math.Log10(OutputPower_X / Pin_X));
             else
                 label_power_gain_X.Text = "";
 
-            if (InputPower_Y > 0)
+            if (Pin_Y > 0)
                 label_power_gain_Y.Text = String.Format("{0:0.00E0}", 10* Math.Log10(OutputPower_Y / Pin_Y));
             else
                 label_power_gain_Y.Text = "";

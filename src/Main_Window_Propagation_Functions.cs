@@ -223,6 +223,7 @@ namespace WindowsFormsApplication1
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
+                if (!AutoPropagate) enableButtons();
             }
             // The progress bar, image saving and scheduling of the next step all run even after an
             // exception above. This keeps the loop moving.
@@ -250,8 +251,8 @@ namespace WindowsFormsApplication1
                             if (SaveAllImages)
                             {
                                 // Save all of the images.
-                                PictureBox_OutX.Image.Save(ImageFileName + "X " + string.Format("{0:0.000E0}", Delta_z) + " " + String.Format("{0:0.000000}", HP_neff) + ".bmp");
-                                PictureBox_OutY.Image.Save(ImageFileName + "Y " + string.Format("{0:0.000E0}", Delta_z) + " " + string.Format("{0:0.000000}", VP_neff) + ".bmp");
+                                PictureBox_OutX.Image.Save(ImageFileName + "X " + string.Format("{0:0.000E0}", Delta_z) + " " + String.Format("{0:0.000000}", HP_neff) + ".bmp", System.Drawing.Imaging.ImageFormat.Bmp);
+                                PictureBox_OutY.Image.Save(ImageFileName + "Y " + string.Format("{0:0.000E0}", Delta_z) + " " + string.Format("{0:0.000000}", VP_neff) + ".bmp", System.Drawing.Imaging.ImageFormat.Bmp);
                             }
                             else
                             {
@@ -263,7 +264,7 @@ namespace WindowsFormsApplication1
                                 // how sensitive the mode shape is to Z.  That's why we scale the difference.
                                 if ((HP_neff > clad_index() && HP_neff < coreIndex() && HPdiff > 1E-4) || (ModeCounterHP == 10))
                                 {
-                                    PictureBox_OutX.Image.Save(ImageFileName + "X " + string.Format("{0:0.000E0}", Delta_z) + " " + String.Format("{0:0.000000}", HP_neff) + ".bmp");
+                                    PictureBox_OutX.Image.Save(ImageFileName + "X " + string.Format("{0:0.000E0}", Delta_z) + " " + String.Format("{0:0.000000}", HP_neff) + ".bmp", System.Drawing.Imaging.ImageFormat.Bmp);
                                     ModeCounterHP = 0;
                                 }
                                     // In case it increases every time, just add to the counter
@@ -275,7 +276,7 @@ namespace WindowsFormsApplication1
                                     // Now, repeat the same exact thing for the Y image
                                 if ((VP_neff > clad_index() && VP_neff < coreIndex() && VPdiff > 1E-4) || (ModeCounterVP == 10))
                                 {
-                                    PictureBox_OutY.Image.Save(ImageFileName + "Y " + string.Format("{0:0.000E0}", Delta_z) + " " + String.Format("{0:0.000000}", VP_neff) + ".bmp");
+                                    PictureBox_OutY.Image.Save(ImageFileName + "Y " + string.Format("{0:0.000E0}", Delta_z) + " " + String.Format("{0:0.000000}", VP_neff) + ".bmp", System.Drawing.Imaging.ImageFormat.Bmp);
                                     ModeCounterVP = 0;
                                 }
                                 else if (VP_neff > clad_index() && VP_neff < coreIndex())
@@ -291,8 +292,8 @@ namespace WindowsFormsApplication1
                         {
                             // Real propagation saves one image pair per step, named by step count.
                             // For example, base "run" gives runX3.bmp.
-                            PictureBox_OutX.Image.Save(ImageFileName + "X" + AutoPropCounts.ToString() + ".bmp");
-                            PictureBox_OutY.Image.Save(ImageFileName + "Y" + AutoPropCounts.ToString() + ".bmp");
+                            PictureBox_OutX.Image.Save(ImageFileName + "X" + AutoPropCounts.ToString() + ".bmp", System.Drawing.Imaging.ImageFormat.Bmp);
+                            PictureBox_OutY.Image.Save(ImageFileName + "Y" + AutoPropCounts.ToString() + ".bmp", System.Drawing.Imaging.ImageFormat.Bmp);
                         }
                     }
                     catch (Exception ex)

@@ -208,8 +208,7 @@ namespace WindowsFormsApplication1
             double[] output = Resample(EsChange, EsChange.Length);
             pictureBox_Radial.Image = Plot(new double[][] { input, output }, new Color[] { Color.Blue, Color.Red }, 0, Max_Radius, false);
 
-            // DrawMatrix divides by zero below 201 rows and reads [i, j] up to the row count in
-            // both indices.
+            // DrawMatrix reads [i, j] up to the row count in both indices.
             if (RecordBeamProfile && BeamProfileMatrix != null && BeamProfileMatrix.GetLength(0) >= 201
                 && BeamProfileMatrix.GetLength(1) >= BeamProfileMatrix.GetLength(0))
             {
@@ -267,9 +266,9 @@ namespace WindowsFormsApplication1
                     if (y < Ymin) Ymin = y;
                     if (y > Ymax) Ymax = y;
                 }
-            // drawPlot takes Log10 of the y and x ranges and rounds Ymin over a tenth of the y
-            // range to an Int32, so the ranges must be positive, finite and the y range not tiny
-            // next to the values.
+            // drawPlot takes Log10 of the x range and rounds Ymin over a tenth of the y range to
+            // an Int32, so the x range must be positive and finite and the y range not tiny next
+            // to the values; a flat y range would get no ticks.
             double size = Math.Max(Math.Abs(Ymin), Math.Abs(Ymax));
             if (Ymin > Ymax || size == 0)
             {
