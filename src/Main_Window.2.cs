@@ -629,7 +629,7 @@ namespace WindowsFormsApplication1
 
         private void readData(string fileName)
         {
-            FileTitle = "";   // a file without a title line must not pass on the last project's
+            FileTitle = "";   // a file without a title line must not pass with the last project's title
             using (StreamReader sr = new StreamReader(fileName))
             {
                 while (fileName != null)

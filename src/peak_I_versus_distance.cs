@@ -209,8 +209,7 @@ namespace WindowsFormsApplication1
             pictureBox_Radial.Image = Plot(new double[][] { input, output }, new Color[] { Color.Blue, Color.Red }, 0, Max_Radius, false);
 
             // DrawMatrix reads [i, j] up to the row count in both indices.
-            if (RecordBeamProfile && BeamProfileMatrix != null && BeamProfileMatrix.GetLength(0) >= 201
-                && BeamProfileMatrix.GetLength(1) >= BeamProfileMatrix.GetLength(0))
+            if (RecordBeamProfile && BeamProfileMatrix != null && BeamProfileMatrix.GetLength(1) >= BeamProfileMatrix.GetLength(0))
             {
                 double max = 0;
                 foreach (double v in BeamProfileMatrix)
