@@ -18,7 +18,6 @@ namespace WindowsFormsApplication1
             // Integer division; when Scale*(side-1) is under 200 every sample is taken, so a
             // side of 101 gives a 101 x 101 bitmap.
             int interpolation = Math.Max(1, Scale * (side - 1) / 200);
-            int SizeScale = (side - 1) / interpolation;
             int sizeInterpolation = (side - 1) / interpolation + 1;
 
             Bitmap binary = new Bitmap(sizeInterpolation, sizeInterpolation);
@@ -134,11 +133,11 @@ namespace WindowsFormsApplication1
                 {
                     // One decade across the full box: i = 2 falls at log10(2)*width ≈ 0.301*width.
                     // Only 2 to 4 are labelled, since higher ones crowd together.
-                    pixel_x = Convert.ToInt32(Math.Log10((double)(i)) * boxWidth);
+                    pixel_x = Convert.ToInt32(Math.Log10(i) * boxWidth);
                     drawLine(x_origin + pixel_x, x_origin + pixel_x, y_origin + 194, y_origin + 199, scale - 1, color, ref image);
                     if (i < 5)
                     {
-                        yaxisVal = string.Format("{0:0.0E0}", (double)i * Xmin);
+                        yaxisVal = string.Format("{0:0.0E0}", i * Xmin);
                         drawString(x_origin + pixel_x - 20, y_origin + 215, yaxisVal, scale - 1, color, ref image);
                     }
                 }

@@ -1,13 +1,6 @@
 using System;
 using System.IO;
-using System.Drawing;
-using System.Resources;
 using System.Windows.Forms;
-using System.Drawing.Drawing2D;
-using System.Drawing.Imaging;
-
-using System.Management;
-
 
 namespace WindowsFormsApplication1
 {

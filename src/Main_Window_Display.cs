@@ -99,7 +99,7 @@ namespace WindowsFormsApplication1
         /// Resets every V, NA and PCF label to hidden, so that displayTextOnMainWindow shows only
         /// the ones that fit the current geometry.
         /// </summary>
-        private void makeAllVandNALabesInvisible()
+        private void makeAllVandNALabelsInvisible()
         {
             label_NA.Visible = false;
             label_V.Visible = false;
@@ -237,7 +237,7 @@ namespace WindowsFormsApplication1
             else
                 label_core_gain.Text = "0";
 
-            makeAllVandNALabesInvisible();
+            makeAllVandNALabelsInvisible();
             
 
             // V and NA come from the mode calculation, except for a non-leaky PCF. For those they

@@ -824,7 +824,7 @@ namespace WindowsFormsApplication1
             this.button_Peak_I_Y.Size = new System.Drawing.Size(90, 26);
             this.button_Peak_I_Y.TabIndex = 9;
             this.button_Peak_I_Y.Text = "Peak I Y";
-            this.button_Peak_I_Y.Click += new System.EventHandler(this.button1_Click_1);
+            this.button_Peak_I_Y.Click += new System.EventHandler(this.button_Peak_I_Y_Click);
             // 
             // groupBox_Prop
             // 
@@ -957,7 +957,7 @@ namespace WindowsFormsApplication1
             this.button_Clear.Size = new System.Drawing.Size(75, 26);
             this.button_Clear.TabIndex = 7;
             this.button_Clear.Text = "Clear";
-            this.button_Clear.Click += new System.EventHandler(this.button1_Click);
+            this.button_Clear.Click += new System.EventHandler(this.button_Clear_Click);
             // 
             // progressBar1
             // 

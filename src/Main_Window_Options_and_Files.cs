@@ -1,11 +1,8 @@
 using System;
-using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
-using System.Runtime.InteropServices;
 using System.IO;
 using System.Windows.Forms;
-using System.Management;
 
 namespace WindowsFormsApplication1
 {
@@ -235,7 +232,7 @@ namespace WindowsFormsApplication1
                                     }
 
                                 if (!MM.IsZero(ref E_center_X)) //profile is nonzero; indicates that ASE or similar events occurred and profile is meaningful
-                                    button_Peak_I.Enabled = true; ;
+                                    button_Peak_I.Enabled = true;
                             }
                             else
                             {

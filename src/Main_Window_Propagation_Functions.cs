@@ -188,7 +188,7 @@ namespace WindowsFormsApplication1
                 // forced to "Current Output" so the next run keeps building on this field.
                 if ((NI || GS) && !Imag_Z)
                 {
-                    double[,] I1, I2, Isum, I, Av_I, D, Root_D, One_Minus;
+                    double[,] I1, I2, Isum, I, I_plus_Isat, D, Root_D, One_Minus;
                     I1 = MM.Intensity(ref AveOutputField_X);
                     I2 = MM.Intensity(ref AveOutputField_Y);
                     Isum = MM.Add(ref I1, ref I2);
@@ -199,18 +199,18 @@ namespace WindowsFormsApplication1
                     }
                     if (GS)
                     {
-                        Av_I = MM.Add(ref I, Isat);
+                        I_plus_Isat = MM.Add(ref I, Isat);
                         // The "H" gain model scales gain by I/(I+Isat). The "I" model scales it by
                         // 1-sqrt(Isat/(I+Isat)). For example, with I = 3·Isat the factors are 0.75
                         // and 0.5.
                         if (HGS)
                         {
                             D = MM.MultEbyE(ref GainMatrix, ref I);
-                            GainMatrix2 = MM.DivEbyE(ref D, ref Av_I);
+                            GainMatrix2 = MM.DivEbyE(ref D, ref I_plus_Isat);
                         }
                         else
                         {
-                            D = MM.DivEbyE(Isat, ref Av_I);
+                            D = MM.DivEbyE(Isat, ref I_plus_Isat);
                             Root_D = MM.Pow(ref D, 0.5);
                             One_Minus = MM.Sub(1, ref Root_D);
                             GainMatrix2 = MM.MultEbyE(ref GainMatrix, ref One_Minus);
@@ -298,7 +298,7 @@ namespace WindowsFormsApplication1
                     }
                     catch (Exception ex)
                     {
-                        MessageBox.Show(ex.Message); ;
+                        MessageBox.Show(ex.Message);
                     }
                 }
                 // Another step is scheduled only while steps remain. Otherwise the run pauses, and
@@ -326,13 +326,13 @@ namespace WindowsFormsApplication1
         /// side effect, which the caller then rescales. Each polarisation uses its own index
         /// matrix.
         /// </summary>
-        private double calculateEffIndex(ref ComplexNumber[,] fieldFile, bool X)
+        private double calculateEffIndex(ref ComplexNumber[,] field, bool X)
         {
             if (X) 
-                OutputPower_X = MM.PowerInBeam(ref fieldFile, delta);
+                OutputPower_X = MM.PowerInBeam(ref field, delta);
             else 
-                OutputPower_Y = MM.PowerInBeam(ref fieldFile, delta);
-            double N = MM.EffectiveIndexNumerator(ref fieldFile, ref X ? ref IndexMatrix_X : ref IndexMatrix_Y, 
+                OutputPower_Y = MM.PowerInBeam(ref field, delta);
+            double N = MM.EffectiveIndexNumerator(ref field, ref X ? ref IndexMatrix_X : ref IndexMatrix_Y, 
                                                 delta, Max_Radius, Wavelength);
             if (X) N /= OutputPower_X;
             else N /= OutputPower_Y;
@@ -381,19 +381,19 @@ namespace WindowsFormsApplication1
         private void button_Peak_I_Click(object sender, EventArgs e)
         {
             button_Propagate.Enabled = false;
-            double[] EsChange;
-            EsChange = MM.getIVersusRadius(ref OutputField_X);
-            EsChange = MM.Div(ref EsChange, 2 * Impedance);
-            double[] EsOneNull;
-            EsOneNull = MM.getIVersusRadius(ref InputField_X);
-            EsOneNull = MM.Div(ref EsOneNull, 2 * Impedance);
+            double[] outputIVersusRadius;
+            outputIVersusRadius = MM.getIVersusRadius(ref OutputField_X);
+            outputIVersusRadius = MM.Div(ref outputIVersusRadius, 2 * Impedance);
+            double[] inputIVersusRadius;
+            inputIVersusRadius = MM.getIVersusRadius(ref InputField_X);
+            inputIVersusRadius = MM.Div(ref inputIVersusRadius, 2 * Impedance);
             double[] centerIrad;
             centerIrad = MM.Intensity(ref E_center_X);
             centerIrad = MM.Div(ref centerIrad, 2 * Impedance);
             try
             {
                 peak_I_versus_distance peak_I_vs_dist = new peak_I_versus_distance(Z, Delta_z, centerIrad,
-                        EsChange, EsOneNull, Max_Radius, OnAxisIradSteps,
+                        outputIVersusRadius, inputIVersusRadius, Max_Radius, OnAxisIradSteps,
                         ref InputField_X, ref BeamProfileMatrix_X, ref OutputField_X,
                         RecordBeamProfile, DisplayType, DisplayThreshold, LinearIntensity, delta);
                 if (peak_I_vs_dist.ShowDialog() == DialogResult.OK)
@@ -406,22 +406,22 @@ namespace WindowsFormsApplication1
             }
             button_Propagate.Enabled = true;
         }
-        private void button1_Click_1(object sender, EventArgs e)
+        private void button_Peak_I_Y_Click(object sender, EventArgs e)
         {
             button_Propagate.Enabled = false;
-            double[] EsChange;
-            EsChange = MM.getIVersusRadius(ref OutputField_Y);
-            EsChange = MM.Div(ref EsChange, 2 * Impedance);
-            double[] EsOneNull;
-            EsOneNull = MM.getIVersusRadius(ref InputField_Y);
-            EsOneNull = MM.Div(ref EsOneNull, 2 * Impedance);
+            double[] outputIVersusRadius;
+            outputIVersusRadius = MM.getIVersusRadius(ref OutputField_Y);
+            outputIVersusRadius = MM.Div(ref outputIVersusRadius, 2 * Impedance);
+            double[] inputIVersusRadius;
+            inputIVersusRadius = MM.getIVersusRadius(ref InputField_Y);
+            inputIVersusRadius = MM.Div(ref inputIVersusRadius, 2 * Impedance);
             double[] centerIrad;
             centerIrad = MM.Intensity(ref E_center_Y);
             centerIrad = MM.Div(ref centerIrad, 2 * Impedance);
             try
             {
                 peak_I_versus_distance peak_I_vs_dist = new peak_I_versus_distance(Z, Delta_z, centerIrad,
-                        EsChange, EsOneNull, Max_Radius, OnAxisIradSteps,
+                        outputIVersusRadius, inputIVersusRadius, Max_Radius, OnAxisIradSteps,
                         ref InputField_Y, ref BeamProfileMatrix_Y, ref OutputField_Y,
                         RecordBeamProfile, DisplayType, DisplayThreshold, LinearIntensity, delta);
                 if (peak_I_vs_dist.ShowDialog() == DialogResult.OK)
@@ -583,11 +583,11 @@ namespace WindowsFormsApplication1
         }
 
         /// <summary>
-        /// Reset makes the current input power the reference for gain, clears the output and the
+        /// Clear makes the current input power the reference for gain, clears the output and the
         /// distance, and for imaginary-distance solving recomputes the step from the cladding and
         /// core indices, with Z as 20 steps.
         /// </summary>
-        private void button1_Click(object sender, EventArgs e)
+        private void button_Clear_Click(object sender, EventArgs e)
         { 
 
             statusInfo("", Color.White, Color.PowderBlue);

@@ -181,12 +181,12 @@ namespace WindowsFormsApplication1
         /// <summary>
         /// Draws the plots. centerIrad holds the on-axis irradiance (W/m^2) at the input and after
         /// every OnAxisIradSteps steps of Delta_z; only the samples the run of length Z reached are
-        /// plotted. EsOneNull (input) and EsChange (output) hold irradiance from the centre out to
+        /// plotted. inputIVersusRadius (input) and outputIVersusRadius (output) hold irradiance from the centre out to
         /// Max_Radius. BeamProfileMatrix (z sample, transverse position) is shown only when
         /// RecordBeamProfile is set, at full brightness from DisplayThreshold of its peak.
         /// InputField, OutputField and delta are not used.
         /// </summary>
-        public peak_I_versus_distance(double Z, double Delta_z, double[] centerIrad, double[] EsChange, double[] EsOneNull,
+        public peak_I_versus_distance(double Z, double Delta_z, double[] centerIrad, double[] outputIVersusRadius, double[] inputIVersusRadius,
             double Max_Radius, double OnAxisIradSteps, ref ComplexNumber[,] InputField, ref double[,] BeamProfileMatrix,
             ref ComplexNumber[,] OutputField, bool RecordBeamProfile, string DisplayType, double DisplayThreshold,
             bool LinearIntensity, double delta)
@@ -204,8 +204,8 @@ namespace WindowsFormsApplication1
             double zMax = last * OnAxisIradSteps * Delta_z;
             pictureBox_OnAxis.Image = Plot(new double[][] { onAxis }, new Color[] { Color.Blue }, 0, zMax, false);
 
-            double[] input = Resample(EsOneNull, EsOneNull.Length);
-            double[] output = Resample(EsChange, EsChange.Length);
+            double[] input = Resample(inputIVersusRadius, inputIVersusRadius.Length);
+            double[] output = Resample(outputIVersusRadius, outputIVersusRadius.Length);
             pictureBox_Radial.Image = Plot(new double[][] { input, output }, new Color[] { Color.Blue, Color.Red }, 0, Max_Radius, false);
 
             // DrawMatrix reads [i, j] up to the row count in both indices.
