@@ -82,8 +82,8 @@ namespace WindowsFormsApplication1
                         for (int i = Seg_Core_Rings; i < 2; i++)
                         {
                             // TaperedFiber still holds the previous fiber's value here, because it
-                            // is cleared only after this loop. These core counts are computed with
-                            // that earlier setting.
+                            // is cleared only after this loop; findNumberOfCores ignores it for a
+                            // segmented hexagonal layout.
                             int endCore = HC_Tools.findNumberOfCores(i + 1, CD, TaperedFiber, Cores_in_Ring);
                             int startCore = HC_Tools.findNumberOfCores(i, CD, TaperedFiber, Cores_in_Ring);
                             for (int b = startCore; b < endCore; b++)
@@ -255,10 +255,10 @@ namespace WindowsFormsApplication1
                         Silica_Index = double.Parse(quad_form.textBox_CladdingIndex.Text);
                         Core_Gain[0] = double.Parse(quad_form.textBox_CoreGain.Text);
                         Core_Radius[0] = double.Parse(quad_form.textBox_CoreRadius.Text);
-                        // With the core radius r, Ce above 1/r^2 would make the quadratic profile
-                        // negative under a square root at the core edge. For r = 5 the limit is
+                        // With the core radius r, Ce above 1/r^2 would make the index change
+                        // np(1 - Ce r^2) negative at the core edge. For r = 5 the limit is
                         // 0.04, and a larger Ce is clamped to 0.0396.
-                        double Ce_max = 1.0 / (Math.Pow(Core_Radius[0], 2.0)); //Max value to avoid imaginary index
+                        double Ce_max = 1.0 / (Math.Pow(Core_Radius[0], 2.0)); //Max value that keeps the index change at the core edge non-negative
                         Silica_Loss = double.Parse(quad_form.textBox_Silica_Loss.Text);
                         if (Ce > Ce_max)
                         {
@@ -272,7 +272,7 @@ namespace WindowsFormsApplication1
 
                         this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
 
-                        // Unlike the other fiber dialogs, NA and V are not recalculated here.
+                        // As in the rectangular dialog, NA and V are not recalculated here.
                         generateGainAndIndexFiles();
 
                         DrawGainIndexImages();
@@ -394,33 +394,33 @@ namespace WindowsFormsApplication1
                     // The resolution is read from a .txt file with the same base name as the
                     // chosen field file. For example, "run.igx" is paired with "run.txt".
                     int FileNameEnd = OF.FileName.LastIndexOf('.');
-                    string RemoveFileTypeEnding = OF.FileName.Remove(FileNameEnd);
-                    RemoveFileTypeEnding += ".txt";
+                    string projectFileName = OF.FileName.Remove(FileNameEnd);
+                    projectFileName += ".txt";
 
-                    if (File.Exists(RemoveFileTypeEnding))
+                    if (File.Exists(projectFileName))
                     {
                         button_Propagate.Enabled = false;
-                        StreamReader IFR = new StreamReader(RemoveFileTypeEnding);
+                        StreamReader IFR = new StreamReader(projectFileName);
                         try
                         {
                             // The first line is skipped. The second line holds the grid size Nx.
                             line = IFR.ReadLine();
                             line = IFR.ReadLine();
-                            int Nx2 = int.Parse(findNumberInString(line));
+                            int fileNx = int.Parse(findNumberInString(line));
                             // The reader is closed here and disposed again in finally. A second
                             // dispose on a StreamReader does nothing.
                             IFR.Close();
 
                             // A field file can only be loaded when its grid size equals the
                             // current Nx. Otherwise the arrays would not match.
-                            if (Nx2 == Nx)
+                            if (fileNx == Nx)
                             {                        
                                 InputType = "Field File";
                                 AutoPropagate = false;
 
                                 this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
 
-                                readInputField(OF.FileName, Nx2);
+                                readInputField(OF.FileName, fileNx);
 
                                 AdjustInputPowerLevel();
 
@@ -430,18 +430,18 @@ namespace WindowsFormsApplication1
                             }
                             else //tell the user what's wrong.
                             {
-                                string reason;
+                                string resolutionName;
                                 // These grid sizes are mapped to the resolution names used in the
                                 // menus. Any other size is reported as "Normal".
-                                if (Nx2 == 401) reason = "High";
-                                else if (Nx2 == 801) reason = "Very High";
-                                else reason = "Normal";
-                                System.Windows.Forms.MessageBox.Show("This file has " + reason + " resolution. You must change your resolution to match before opening it.", "Notice");
+                                if (fileNx == 401) resolutionName = "High";
+                                else if (fileNx == 801) resolutionName = "Very High";
+                                else resolutionName = "Normal";
+                                System.Windows.Forms.MessageBox.Show("This file has " + resolutionName + " resolution. You must change your resolution to match before opening it.", "Notice");
                             }
                         }
                         finally
                         {
-                            if (IFR != null) ((IDisposable)IFR).Dispose();
+                            if (IFR != null) IFR.Dispose();
                         }
                     }
                     else

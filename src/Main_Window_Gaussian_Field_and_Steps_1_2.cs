@@ -33,28 +33,28 @@ namespace WindowsFormsApplication1
                     {
                         for (int q = 0; q < numberOfGaussians; q++)
                         {
-                            double aa = spacing / 2.0;
+                            double halfSpacing = spacing / 2.0;
                             if (numberOfGaussians == 4)
                             {
                                 if (q == 0)
                                 {
-                                    x_Offset = -1.0 * aa;
-                                    y_Offset = aa;
+                                    x_Offset = -1.0 * halfSpacing;
+                                    y_Offset = halfSpacing;
                                 }
                                 if (q == 1)
                                 {
-                                    x_Offset = 1.0 * aa;
-                                    y_Offset = aa;
+                                    x_Offset = 1.0 * halfSpacing;
+                                    y_Offset = halfSpacing;
                                 }
                                 if (q == 2)
                                 {
-                                    x_Offset = -1.0 * aa;
-                                    y_Offset = -1.0 * aa;
+                                    x_Offset = -1.0 * halfSpacing;
+                                    y_Offset = -1.0 * halfSpacing;
                                 }
                                 if (q == 3)
                                 {
-                                    x_Offset = 1.0 * aa;
-                                    y_Offset = -1.0 * aa;
+                                    x_Offset = 1.0 * halfSpacing;
+                                    y_Offset = -1.0 * halfSpacing;
                                 }
                             }
                             else if (numberOfGaussians == 9)
@@ -68,14 +68,14 @@ namespace WindowsFormsApplication1
                             }
                             else if (numberOfGaussians == 16)
                             {
-                                if (q == 0 || q == 1 || q == 2 || q == 3) y_Offset = spacing + aa;
-                                if (q == 4 || q == 5 || q == 6 || q == 7) y_Offset = aa;
-                                if (q == 8 || q == 9 || q == 10 || q == 11) y_Offset = -1.0 * aa;
-                                if (q == 12 || q == 13 || q == 14 || q == 15) y_Offset = -1.0 * spacing - aa;
-                                if (q == 0 || q == 4 || q == 8 || q == 12) x_Offset = -1.0 * spacing - aa;
-                                if (q == 1 || q == 5 || q == 9 || q == 13) x_Offset = -1.0 * aa;
-                                if (q == 2 || q == 6 || q == 10 || q == 14) x_Offset = aa;
-                                if (q == 3 || q == 7 || q == 11 || q == 15) x_Offset = spacing + aa;
+                                if (q == 0 || q == 1 || q == 2 || q == 3) y_Offset = spacing + halfSpacing;
+                                if (q == 4 || q == 5 || q == 6 || q == 7) y_Offset = halfSpacing;
+                                if (q == 8 || q == 9 || q == 10 || q == 11) y_Offset = -1.0 * halfSpacing;
+                                if (q == 12 || q == 13 || q == 14 || q == 15) y_Offset = -1.0 * spacing - halfSpacing;
+                                if (q == 0 || q == 4 || q == 8 || q == 12) x_Offset = -1.0 * spacing - halfSpacing;
+                                if (q == 1 || q == 5 || q == 9 || q == 13) x_Offset = -1.0 * halfSpacing;
+                                if (q == 2 || q == 6 || q == 10 || q == 14) x_Offset = halfSpacing;
+                                if (q == 3 || q == 7 || q == 11 || q == 15) x_Offset = spacing + halfSpacing;
                             }
                             else if (numberOfGaussians == 6)
                             {
@@ -384,13 +384,13 @@ namespace WindowsFormsApplication1
                     Core_Gain[4] = System.Double.Parse(Hex.textbox_Gain_of_Cores_Ring_4.Text);
                     Core_Gain[5] = System.Double.Parse(Hex.textbox_Gain_of_Cores_Ring_5.Text);
                     CheckForIndexLessThanOne();
-                    int j = Core_Rings;
+                    int usedRings = Core_Rings;
                     for (int i = Core_Rings; i > 0; i--)
                     {
-                        if (Core_Index[i] == Silica_Index && i == j)
-                            j--;
+                        if (Core_Index[i] == Silica_Index && i == usedRings)
+                            usedRings--;
                     }
-                    Core_Rings = j;
+                    Core_Rings = usedRings;
                     if (Pitch < (2 * Core_Radius[1]) && Core_Rings > 0)
                     {
                         Pitch = 2.1 * Core_Radius[1];
@@ -456,12 +456,12 @@ namespace WindowsFormsApplication1
                     Core_Gain[4] = System.Double.Parse(Con.textbox_Gain_of_Cores_Ring_4.Text);
                     Core_Gain[5] = System.Double.Parse(Con.textbox_Gain_of_Cores_Ring_5.Text);
                     CheckForIndexLessThanOne();
-                    for (int aa = 0; aa < Core_Rings; aa++)
+                    for (int ring = 0; ring < Core_Rings; ring++)
                     {
                         bool adjusted_core = false;
-                        if (Core_Radius[aa] > Core_Radius[aa + 1])
+                        if (Core_Radius[ring] > Core_Radius[ring + 1])
                         {
-                            Core_Radius[aa + 1] = Core_Radius[aa] + 0.000001;
+                            Core_Radius[ring + 1] = Core_Radius[ring] + 0.000001;
                             adjusted_core = true;
                         }
                         if (adjusted_core == true)

@@ -34,7 +34,7 @@ namespace WindowsFormsApplication1
                         button_Propagate.Enabled = false;
                         Invalidate();
 
-                        int ReferenceNx = Nx;
+                        int previousNx = Nx;
 
 
                         // Check to see which choice the user has made,
@@ -45,7 +45,7 @@ namespace WindowsFormsApplication1
                         else if (resolution.radioButton3.Checked == true)
                             Nx = 801;
 
-                        if (ReferenceNx != Nx)
+                        if (previousNx != Nx)
                         {
                             Cursor = Cursors.WaitCursor;
                             Invalidate();
@@ -153,8 +153,7 @@ namespace WindowsFormsApplication1
             if (AutoPropagate && !Pause)
                 return;
 
-            DialogResult result1 = new DialogResult();
-            result1 = DialogResult.Yes;
+            DialogResult result1 = DialogResult.Yes;
             if (!ProjectSaved)
                 result1 = MessageBox.Show("You have not saved your current project. Are you sure you want to open a different one?", "Confirm", MessageBoxButtons.YesNo);
             if (result1 == DialogResult.Yes)
@@ -192,7 +191,7 @@ namespace WindowsFormsApplication1
 
                         int i = openFileDialog1.SafeFileName.LastIndexOf('.');
                         textBox_Project_Name.Text = openFileDialog1.SafeFileName.Remove(i);
-                        int ReferenceNx = Nx;
+                        int previousNx = Nx;
 
                         readData(openFileDialog1.FileName);
                         if (FileTitle != "Project file for FD Full Vectorial Waveguide Propagator")
@@ -201,7 +200,7 @@ namespace WindowsFormsApplication1
                         }
                         else
                         {
-                            if (ReferenceNx != Nx)
+                            if (previousNx != Nx)
                             {
                                 DimensionArrays();
                             }
@@ -231,7 +230,7 @@ namespace WindowsFormsApplication1
                                         E_center_X[k] = (ComplexNumber)formatter.Deserialize(openFileStream);
                                     }
 
-                                if (!MM.IsZero(ref E_center_X)) //profile is nonzero; indicates that ASE or similar events occurred and profile is meaningful
+                                if (!MM.IsZero(ref E_center_X)) //profile is nonzero: a run recorded it, so the plot is meaningful
                                     button_Peak_I.Enabled = true;
                             }
                             else
@@ -248,8 +247,8 @@ namespace WindowsFormsApplication1
                                         E_center_Y[k] = (ComplexNumber)formatter.Deserialize(openFileStream);
                                     }
 
-                                if (!MM.IsZero(ref E_center_Y)) //profile is nonzero; indicates that ASE or similar events occurred and profile is meaningful
-                                    button_Peak_I_Y.Enabled = true; ;
+                                if (!MM.IsZero(ref E_center_Y)) //profile is nonzero: a run recorded it, so the plot is meaningful
+                                    button_Peak_I_Y.Enabled = true;
                             }
                             else
                             {
@@ -257,7 +256,7 @@ namespace WindowsFormsApplication1
                                 MM.Initialize(ref E_center_Y, 0, 0);
                             }
 
-                            // Check to see which choice the user has made,
+                            // Check the display-type button that matches the loaded DisplayType
                             if (DisplayType == "Grayscale")
                                 radioButton1.Checked = true;
                             else radioButton2.Checked = true;
@@ -279,7 +278,7 @@ namespace WindowsFormsApplication1
                             generateGainAndIndexFiles();
 
                             CalculateNAandV(coreIndex(), clad_index(), coreRadius());
-                            DrawGainIndexImages(); //calculates the power of the output field, neffective, V-number, etc.
+                            DrawGainIndexImages(); //draws the index and gain maps
 
 
 
@@ -379,44 +378,44 @@ namespace WindowsFormsApplication1
         private void readInputField(string filename, int fileVectorLen)
         {
             using (Stream openFileStream = File.Open(filename, System.IO.FileMode.Open))
-                for (int test1 = 0; test1 < fileVectorLen; test1++)
+                for (int ix = 0; ix < fileVectorLen; ix++)
                 {
-                    for (int test2 = 0; test2 < fileVectorLen; test2++)
+                    for (int iy = 0; iy < fileVectorLen; iy++)
                     {
-                        InputField[test1, test2] = (ComplexNumber)formatter.Deserialize(openFileStream);
+                        InputField[ix, iy] = (ComplexNumber)formatter.Deserialize(openFileStream);
                     }
                 }
         }
         private void readInputFieldX(string filename, int fileVectorLen)
         {
             using (Stream openFileStream = File.Open(filename, System.IO.FileMode.Open))
-                for (int test1 = 0; test1 < fileVectorLen; test1++)
+                for (int ix = 0; ix < fileVectorLen; ix++)
                 {
-                    for (int test2 = 0; test2 < fileVectorLen; test2++)
+                    for (int iy = 0; iy < fileVectorLen; iy++)
                     {
-                        InputField_X[test1, test2] = (ComplexNumber)formatter.Deserialize(openFileStream);
+                        InputField_X[ix, iy] = (ComplexNumber)formatter.Deserialize(openFileStream);
                     }
                 }
         }
         private void readInputFieldY(string filename, int fileVectorLen)
         {
             using (Stream openFileStream = File.Open(filename, System.IO.FileMode.Open))
-                for (int test1 = 0; test1 < fileVectorLen; test1++)
+                for (int ix = 0; ix < fileVectorLen; ix++)
                 {
-                    for (int test2 = 0; test2 < fileVectorLen; test2++)
+                    for (int iy = 0; iy < fileVectorLen; iy++)
                     {
-                        InputField_Y[test1, test2] = (ComplexNumber)formatter.Deserialize(openFileStream);
+                        InputField_Y[ix, iy] = (ComplexNumber)formatter.Deserialize(openFileStream);
                     }
                 }
         }
         private void readOutputField_X(string filename, int fileVectorLen)
         {
             using (Stream openFileStream = File.Open(filename, System.IO.FileMode.Open))
-                for (int test1 = 0; test1 < fileVectorLen; test1++)
+                for (int ix = 0; ix < fileVectorLen; ix++)
                 {
-                    for (int test2 = 0; test2 < fileVectorLen; test2++)
+                    for (int iy = 0; iy < fileVectorLen; iy++)
                     {
-                        OutputField_X[test1, test2] = (ComplexNumber)formatter.Deserialize(openFileStream);
+                        OutputField_X[ix, iy] = (ComplexNumber)formatter.Deserialize(openFileStream);
                     }
                 }
         }
@@ -424,11 +423,11 @@ namespace WindowsFormsApplication1
         private void readOutputField_Y(string filename, int fileVectorLen)
         {
             using (Stream openFileStream = File.Open(filename, System.IO.FileMode.Open))
-                for (int test1 = 0; test1 < fileVectorLen; test1++)
+                for (int ix = 0; ix < fileVectorLen; ix++)
                 {
-                    for (int test2 = 0; test2 < fileVectorLen; test2++)
+                    for (int iy = 0; iy < fileVectorLen; iy++)
                     {
-                        OutputField_Y[test1, test2] = (ComplexNumber)formatter.Deserialize(openFileStream);
+                        OutputField_Y[ix, iy] = (ComplexNumber)formatter.Deserialize(openFileStream);
                     }
                 }
         }
@@ -436,20 +435,20 @@ namespace WindowsFormsApplication1
         private void readBeamProfile_X(string filename, int fileLength)
         {
             using (Stream openFileStream = File.Open(filename, System.IO.FileMode.Open))
-                for (int test1 = 0; test1 < fileLength; test1++)
+                for (int zSample = 0; zSample < fileLength; zSample++)
                 {
-                    for (int test2 = 0; test2 < fileLength; test2++)
-                        BeamProfileMatrix_X[test1, test2] = (double)formatter.Deserialize(openFileStream);
+                    for (int ix = 0; ix < fileLength; ix++)
+                        BeamProfileMatrix_X[zSample, ix] = (double)formatter.Deserialize(openFileStream);
                 }
         }
 
         private void readBeamProfile_Y(string filename, int fileLength)
         {
             using (Stream openFileStream = File.Open(filename, System.IO.FileMode.Open))
-                for (int test1 = 0; test1 < fileLength; test1++)
+                for (int zSample = 0; zSample < fileLength; zSample++)
                 {
-                    for (int test2 = 0; test2 < fileLength; test2++)
-                        BeamProfileMatrix_Y[test1, test2] = (double)formatter.Deserialize(openFileStream);
+                    for (int ix = 0; ix < fileLength; ix++)
+                        BeamProfileMatrix_Y[zSample, ix] = (double)formatter.Deserialize(openFileStream);
                 }
         }
 
@@ -466,9 +465,9 @@ namespace WindowsFormsApplication1
             saveFileDialog1.OverwritePrompt = true;
             saveFileDialog1.ValidateNames = true;
 
-            string MaterialName = textBox_Project_Name.Text;
-            MaterialName = removeCharacter(MaterialName, '.', '_');
-            saveFileDialog1.FileName = MaterialName;
+            string projectName = textBox_Project_Name.Text;
+            projectName = replaceCharacter(projectName, '.', '_');
+            saveFileDialog1.FileName = projectName;
 
             if (saveFileDialog1.ShowDialog() == DialogResult.OK)
             {
@@ -580,19 +579,19 @@ namespace WindowsFormsApplication1
             statusInfo("", Color.White, Color.PowderBlue);
         }
 
-        private string removeCharacter(string inputString, char removeCharacter, char replaceChar)
+        private string replaceCharacter(string inputString, char oldChar, char newChar)
         {
             string returnString = inputString;
             int i;
-            i = inputString.IndexOf(removeCharacter);
+            i = inputString.IndexOf(oldChar);
             if (i >= 0)
             {
                 do
                 {
                     string temp = returnString.Substring(i + 1);
                     returnString = returnString.Remove(i);
-                    returnString = returnString + replaceChar + temp;
-                    i = returnString.IndexOf(removeCharacter);
+                    returnString = returnString + newChar + temp;
+                    i = returnString.IndexOf(oldChar);
                 }
                 while (i >= 0);
             }
@@ -903,38 +902,38 @@ namespace WindowsFormsApplication1
                     }//no need to read the rest since the file is mangled
                     if (varName.Contains("Core_Ring_Radius")) //begin core-only search
                     {
-                        int temp = int.Parse(fileLine[(fileLine.IndexOf(':') - 1)].ToString());
-                        Core_Ring_Radius[temp] = double.Parse(numberFound);
+                        int index = int.Parse(fileLine[(fileLine.IndexOf(':') - 1)].ToString());
+                        Core_Ring_Radius[index] = double.Parse(numberFound);
                     }
                     else if (varName.Contains("Core_Radius"))
                     {
-                        int temp = int.Parse(fileLine[(fileLine.IndexOf(':') - 1)].ToString());
-                        Core_Radius[temp] = double.Parse(numberFound);
+                        int index = int.Parse(fileLine[(fileLine.IndexOf(':') - 1)].ToString());
+                        Core_Radius[index] = double.Parse(numberFound);
                     }
                     else if (varName.Contains("Core_Index"))
                     {
-                        int temp = int.Parse(fileLine[(fileLine.IndexOf(':') - 1)].ToString());
-                        Core_Index[temp] = double.Parse(numberFound);
+                        int index = int.Parse(fileLine[(fileLine.IndexOf(':') - 1)].ToString());
+                        Core_Index[index] = double.Parse(numberFound);
                     }
                     else if (varName.Contains("Core_Gain"))
                     {
-                        int temp = int.Parse(fileLine[(fileLine.IndexOf(':') - 1)].ToString());
-                        Core_Gain[temp] = double.Parse(numberFound);
+                        int index = int.Parse(fileLine[(fileLine.IndexOf(':') - 1)].ToString());
+                        Core_Gain[index] = double.Parse(numberFound);
                     }
                     else if (varName.Contains("Cores_in_Ring"))
                     {
-                        int temp = int.Parse(fileLine[(fileLine.IndexOf(':') - 1)].ToString());
-                        Cores_in_Ring[temp] = int.Parse(numberFound);
+                        int index = int.Parse(fileLine[(fileLine.IndexOf(':') - 1)].ToString());
+                        Cores_in_Ring[index] = int.Parse(numberFound);
                     } //hexcore begins
                     else if (varName.Contains("Segment_Index"))
                     {
-                        int temp = int.Parse(fileLine[(fileLine.IndexOf(':') - 2)].ToString() + fileLine[(fileLine.IndexOf(':') - 1)].ToString());
-                        Seg_HexCoreIndex[temp] = double.Parse(numberFound);
+                        int index = int.Parse(fileLine[(fileLine.IndexOf(':') - 2)].ToString() + fileLine[(fileLine.IndexOf(':') - 1)].ToString());
+                        Seg_HexCoreIndex[index] = double.Parse(numberFound);
                     }
                     else if (varName.Contains("Segment_Gain"))
                     {
-                        int temp = int.Parse(fileLine[(fileLine.IndexOf(':') - 2)].ToString() + fileLine[(fileLine.IndexOf(':') - 1)].ToString());
-                        Seg_HexCoreGain[temp] = double.Parse(numberFound);
+                        int index = int.Parse(fileLine[(fileLine.IndexOf(':') - 2)].ToString() + fileLine[(fileLine.IndexOf(':') - 1)].ToString());
+                        Seg_HexCoreGain[index] = double.Parse(numberFound);
                     }
                 }
             }
@@ -953,10 +952,8 @@ namespace WindowsFormsApplication1
 
         private string findVariableInString(string fileLine)
         {
-            string varName = "";
             int iColon = fileLine.IndexOf(':');
-            varName = fileLine.Remove(iColon);
-            return varName;
+            return fileLine.Remove(iColon);
         }
 
 

@@ -10,7 +10,8 @@ namespace WindowsFormsApplication1
         int Nx;
         string InputPolarization;
         /// <summary>
-        /// While true, radio button handlers return without changing any state.
+        /// While true, the polarization, semi-vectoral and auto-propagate radio button handlers return
+        /// without changing any state.
         /// </summary>
         bool CheckButtonWithoutChange;
         bool SemiVectoral;
