@@ -70,7 +70,7 @@ namespace WindowsFormsApplication1
             {
                 // Centres the label near x = 101 at about 6 pixels per character, a layout suited
                 // to a 201-pixel-wide image; long labels start further left.
-                int x = 101 - Convert.ToInt32(TextLabel.Length * 3);
+                int x = 101 - TextLabel.Length * 3;
                 drawString(x, 190, TextLabel, 0, Color.White, ref binary);
             }
 
@@ -229,9 +229,9 @@ namespace WindowsFormsApplication1
             {
                 for (int angle = 0; angle < 20; angle++)
                 {
-                    double degree = angle * Math.PI / 10;
-                    int x_pos = Convert.ToInt32(r * Math.Cos(degree));
-                    int y_pos = Convert.ToInt32(r * Math.Sin(degree));
+                    double theta = angle * Math.PI / 10;
+                    int x_pos = Convert.ToInt32(r * Math.Cos(theta));
+                    int y_pos = Convert.ToInt32(r * Math.Sin(theta));
                     image.SetPixel(x + x_pos, y + y_pos, color);
                 }
             }
@@ -245,9 +245,9 @@ namespace WindowsFormsApplication1
         {
             for (int angle = 0; angle < 20; angle++)
             {
-                double degree = angle * Math.PI / 10;
-                int x_pos = Convert.ToInt32(radius * Math.Cos(degree));
-                int y_pos = Convert.ToInt32(radius * Math.Sin(degree));
+                double theta = angle * Math.PI / 10;
+                int x_pos = Convert.ToInt32(radius * Math.Cos(theta));
+                int y_pos = Convert.ToInt32(radius * Math.Sin(theta));
                 drawPoint(x + x_pos, y + y_pos, scale, color, ref image);
             }
         }
@@ -298,10 +298,9 @@ namespace WindowsFormsApplication1
             // gives 8-pixel-high digits.
             int factor = scale + 1;
             int x1, x2, y1, y2;
-            string numberString = NumberString;
-            for (int i = 0; i < numberString.Length; i++)
+            for (int i = 0; i < NumberString.Length; i++)
             {
-                switch (numberString[i])
+                switch (NumberString[i])
                 {
                     case ' ':
                         x_coord += 6 * factor;

@@ -13,9 +13,9 @@ namespace WindowsFormsApplication1
 
             var circleXcoord = circleDistanceFromOrigin * Math.Cos(circleAngleRelativeToXaxis);
             var circleYcoord = circleDistanceFromOrigin * Math.Sin(circleAngleRelativeToXaxis);
-            var result0 = Math.Pow(pointRadius * Math.Cos(pointAngle) - circleXcoord, 2) + Math.Pow(pointRadius * Math.Sin(pointAngle) - circleYcoord, 2);
+            var distanceSquared = Math.Pow(pointRadius * Math.Cos(pointAngle) - circleXcoord, 2) + Math.Pow(pointRadius * Math.Sin(pointAngle) - circleYcoord, 2);
             double result = 0;
-            if (result0 <= Math.Pow(radiusOfCircle, 2))
+            if (distanceSquared <= Math.Pow(radiusOfCircle, 2))
                 result = gainChange;
             return result;
         }
@@ -201,7 +201,7 @@ namespace WindowsFormsApplication1
             ref double[,] GainMatrix, int Nx, double delta)
         {
             // For d = 2e-6, l ≈ 1.155e-6.
-            var l = d * Math.Tan(Math.PI / 6);//the apothem seg length
+            var l = d * Math.Tan(Math.PI / 6);//the side length, centre to vertex
             var numberOfCores = HC_Tools.findNumberOfCores(Seg_Core_Rings, "Segmented Hexagonal", false, Cores_in_Ring);
             Hex_Coordinate[] Core = new Hex_Coordinate[numberOfCores];
             Core = HC_Tools.loadHexagonalCoord(Seg_Core_Rings, "Segmented Hexagonal", false, Cores_in_Ring);

@@ -12,91 +12,90 @@ namespace WindowsFormsApplication1
         public static Hex_Coordinate[] loadHexagonalCoord(int rings, String CD, Boolean TaperedFiber, int[] Cores_in_Ring)
         {
             int number_of_cores = findNumberOfCores(rings, CD, TaperedFiber, Cores_in_Ring);
-            Hex_Coordinate[] _Z = new Hex_Coordinate[number_of_cores];
+            Hex_Coordinate[] coords = new Hex_Coordinate[number_of_cores];
             // Height of one lattice row at unit pitch, sin 60° ≈ 0.866; rows sit this far apart.
             double st3by2 = Math.Sin(Math.PI / 3.0);
 
-            _Z[0].Xc = 0.0;
-            _Z[0].Yc = 0.0;
+            coords[0].Xc = 0.0;
+            coords[0].Yc = 0.0;
             // With zero rings only the centre core at (0,0) is returned; the six fixed ring-1
             // entries below need an array of at least 7.
-            if (rings == 0) return _Z;
+            if (rings == 0) return coords;
 
             // Ring 1 is written out directly, starting upper left and going clockwise round the
             // centre.
-            _Z[1].Xc = -0.5; _Z[1].Yc = st3by2;
-            _Z[2].Xc = 0.5; _Z[2].Yc = st3by2;
-            _Z[3].Xc = 1; _Z[3].Yc = 0.0;
-            _Z[4].Xc = 0.5; _Z[4].Yc = -st3by2;
-            _Z[5].Xc = -0.5; _Z[5].Yc = -st3by2;
-            _Z[6].Xc = -1; _Z[6].Yc = 0.0;
+            coords[1].Xc = -0.5; coords[1].Yc = st3by2;
+            coords[2].Xc = 0.5; coords[2].Yc = st3by2;
+            coords[3].Xc = 1; coords[3].Yc = 0.0;
+            coords[4].Xc = 0.5; coords[4].Yc = -st3by2;
+            coords[5].Xc = -0.5; coords[5].Yc = -st3by2;
+            coords[6].Xc = -1; coords[6].Yc = 0.0;
 
             if (rings > 1)
             {
                 for (int r = 2; r <= rings; r++)
                 {
-                    int sm5 = 0;
+                    int ringIndexSum = 0;
                     int k = 0;
                     int i = 0;
                     // Cores before ring r number 1 + 6*(0+1+...+(r-1)); for r = 2 that is 1 + 6*1
                     // = 7, so ring 2 starts at index 7.
-                    for (int kk = 0; kk < r; kk++) sm5 += kk;
-                    k = 1 + 6 * sm5;
+                    for (int kk = 0; kk < r; kk++) ringIndexSum += kk;
+                    k = 1 + 6 * ringIndexSum;
 
-                    // The first core of ring r sits one row pair (2*sin 60°) above the first core
-                    // of ring r-1, which is the last entry of the previous ring's start, k - 1
-                    // from here.
-                    _Z[k].Xc = _Z[k - 1].Xc;
-                    _Z[k].Yc = _Z[k - 1].Yc + 2.0 * st3by2;
+                    // The first core of ring r sits one row pair (2*sin 60°) directly above the
+                    // last core of ring r-1, the entry just before this ring's start (k - 1).
+                    coords[k].Xc = coords[k - 1].Xc;
+                    coords[k].Yc = coords[k - 1].Yc + 2.0 * st3by2;
                     k++;
                     i = k;
                     // Each side of the hexagon takes r steps; the sixth side takes r - 1 because
                     // the first core was already placed, giving 6r cores per ring (12 for r = 2).
                     for (int j = i; j <= r - 1 + i; j++)
                     {
-                        _Z[k].Xc = _Z[k - 1].Xc + 1;
-                        _Z[k].Yc = _Z[k - 1].Yc + 0;
+                        coords[k].Xc = coords[k - 1].Xc + 1;
+                        coords[k].Yc = coords[k - 1].Yc + 0;
                         k++;
                     }
                     i = k;
                     for (int j = i; j <= r - 1 + i; j++)
                     {
-                        _Z[k].Xc = _Z[k - 1].Xc + .5;
-                        _Z[k].Yc = _Z[k - 1].Yc - st3by2;
+                        coords[k].Xc = coords[k - 1].Xc + .5;
+                        coords[k].Yc = coords[k - 1].Yc - st3by2;
                         k++;
                     }
                     i = k;
                     for (int j = i; j <= r - 1 + i; j++)
                     {
-                        _Z[k].Xc = _Z[k - 1].Xc - .5;
-                        _Z[k].Yc = _Z[k - 1].Yc - st3by2;
+                        coords[k].Xc = coords[k - 1].Xc - .5;
+                        coords[k].Yc = coords[k - 1].Yc - st3by2;
                         k++;
                     }
                     i = k;
                     for (int j = i; j <= r - 1 + i; j++)
                     {
-                        _Z[k].Xc = _Z[k - 1].Xc - 1;
-                        _Z[k].Yc = _Z[k - 1].Yc + 0;
+                        coords[k].Xc = coords[k - 1].Xc - 1;
+                        coords[k].Yc = coords[k - 1].Yc + 0;
                         k++;
                     }
                     i = k;
                     for (int j = i; j <= r - 1 + i; j++)
                     {
-                        _Z[k].Xc = _Z[k - 1].Xc - .5;
-                        _Z[k].Yc = _Z[k - 1].Yc + st3by2;
+                        coords[k].Xc = coords[k - 1].Xc - .5;
+                        coords[k].Yc = coords[k - 1].Yc + st3by2;
                         k++;
                     }
                     i = k;
                     for (int j = i; j <= r - 2 + i; j++)
                     {
-                        _Z[k].Xc = _Z[k - 1].Xc + .5;
-                        _Z[k].Yc = _Z[k - 1].Yc + st3by2;
+                        coords[k].Xc = coords[k - 1].Xc + .5;
+                        coords[k].Yc = coords[k - 1].Yc + st3by2;
                         k++;
                     }
                 }
             }
 
-            return _Z;
+            return coords;
         }
 
         /// <summary>

@@ -9,7 +9,7 @@ namespace WindowsFormsApplication1
             // ***REFRACTIVE INDEX DISTRIBUTION ***
             // resulting in IndexMatrix
 
-            double indexChange = 0, xDelta, yDelta, location;
+            double indexChange = 0, xDelta, yDelta, coreAngle;
             int Nx0;
 
             // Nx0 is the centre pixel. With an odd Nx the grid is symmetric about the origin; with
@@ -44,12 +44,12 @@ namespace WindowsFormsApplication1
                                 {
                                     // Cores are spaced evenly on the ring starting on the +x axis.
                                     // With 6 cores they sit every 60 degrees.
-                                    location = j * ((2 * Math.PI) / Cores_in_Ring[i]);
+                                    coreAngle = j * ((2 * Math.PI) / Cores_in_Ring[i]);
 
                                     indexChange = Core_Index[i] - Cladding_Index;
                                     // Offsets add up, so where two cores overlap their changes sum
                                     // instead of one replacing the other.
-                                    IndexMatrix[m, n] = IndexMatrix[m, n] + IndexCircle(Math.Sqrt((xDelta * xDelta) + (yDelta * yDelta)), Math.Atan2(yDelta, xDelta), Core_Radius[i], Core_Ring_Radius[i], location, indexChange);
+                                    IndexMatrix[m, n] = IndexMatrix[m, n] + IndexCircle(Math.Sqrt((xDelta * xDelta) + (yDelta * yDelta)), Math.Atan2(yDelta, xDelta), Core_Radius[i], Core_Ring_Radius[i], coreAngle, indexChange);
                                 }
 
                             }
@@ -116,7 +116,7 @@ namespace WindowsFormsApplication1
                                 pointRadius = Math.Sqrt(Math.Pow(HexCoord[j].Xc, 2) + Math.Pow(HexCoord[j].Yc, 2));
                                 pointAngle = Math.Atan2(HexCoord[j].Yc, HexCoord[j].Xc);
 
-                                //the same index change is applied at every core location
+                                //the same index change is applied at every core of ring i
 
                                 indexChange = Core_Index[i] - Cladding_Index;
                                 IndexMatrix[m, n] = IndexMatrix[m, n] + IndexCircle(Math.Sqrt((xDelta * xDelta) + (yDelta * yDelta)), Math.Atan2(yDelta, xDelta), Core_Radius[i], pointRadius, pointAngle, indexChange);
@@ -128,11 +128,11 @@ namespace WindowsFormsApplication1
         }
 
         /// <summary>
-        /// Returns claddingIndexChange if the point, given in polar form, lies inside a circle of
+        /// Returns indexChange if the point, given in polar form, lies inside a circle of
         /// radiusOfCircle whose centre is at the given distance and angle, and zero otherwise.
         /// Callers add the result to whatever is already in the matrix.
         /// </summary>
-        private static double IndexCircle(double pointRadius, double pointAngle, double radiusOfCircle, double circleDistanceFromOrigin, double circleAngleRelativeToXaxis, double claddingIndexChange)
+        private static double IndexCircle(double pointRadius, double pointAngle, double radiusOfCircle, double circleDistanceFromOrigin, double circleAngleRelativeToXaxis, double indexChange)
         {
             //creates the normalized index distribution for one circle within an index matrix
             //usually the center point is the origin, checking a grid relative to that
@@ -152,7 +152,7 @@ namespace WindowsFormsApplication1
             if (distanceArgument <= Math.Pow(radiusOfCircle, 2))
             {
                 //if the indexList value is within the circle, gain some index offset value
-                resultOfCircle = claddingIndexChange;
+                resultOfCircle = indexChange;
             }
             //else it doesn't change
             return resultOfCircle;
@@ -310,7 +310,7 @@ namespace WindowsFormsApplication1
                         x_delta_hex = x_delta - HexCoord[k].Xc;
                         y_delta_hex = y_delta - HexCoord[k].Yc;
 
-                        // the same index change is applied at every core location
+                        // each core k gets its own index change, HexCoreIndex[k] - Cladding_Index
                         indexChange = HexCoreIndex[k] - Cladding_Index;
                         double seg = index_Segmented_Hex(x_delta_hex, y_delta_hex, hex_pitch, CR, indexChange);
                         // Only pixels still at cladding index take a segment, so the first core in
@@ -318,8 +318,7 @@ namespace WindowsFormsApplication1
                         // of this the segment must never bring a value back to exactly
                         // Cladding_Index.
                         if (IndexMatrix[i, j] == Cladding_Index)
-                            if (IndexMatrix[i, j] == Cladding_Index)
-                                IndexMatrix[i, j] = IndexMatrix[i, j] + seg;
+                            IndexMatrix[i, j] = IndexMatrix[i, j] + seg;
                     }
                 }
             }

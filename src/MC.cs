@@ -57,7 +57,7 @@ namespace WindowsFormsApplication1
                             }
 
                             // These checks are chained up through every loop so that filling the
-                            // last slot stops all four loops at once.
+                            // last slot stops all three loops at once.
                             if (current_mode_index >= maxModes)
                             {
                                 break;
@@ -202,15 +202,13 @@ namespace WindowsFormsApplication1
         public static double findNAforPCF(double silica_index, double nFSM)
         {// 2 PCF 3 Graph
             // This is NaN when nFSM exceeds silica_index.
-            double result = Math.Sqrt(Math.Pow(silica_index, 2) - Math.Pow(nFSM, 2));
-            return result;
+            return Math.Sqrt(Math.Pow(silica_index, 2) - Math.Pow(nFSM, 2));
         }
 
         public static double findVforPCF(double wavelength, double coreRadius, double NA)
         {// 2 PCF NA 2 Graph
             // V = k0·a·NA. For wavelength 1.55e-6, a = 1e-6 and NA = 0.3, V ≈ 1.22.
-            double result = 2 * Math.PI / wavelength * coreRadius * NA;
-            return result;
+            return 2 * Math.PI / wavelength * coreRadius * NA;
         }
 
         #endregion PCF 2nd SMF HE11 mode
@@ -277,8 +275,7 @@ namespace WindowsFormsApplication1
             double k0SquaredTimesCoreIndexSquared = Math.Pow(2 * Math.PI * coreIndex / wavelength, 2);
             double beta1Squared = Math.Pow(beta1, 2);
             // This argument equals u·r/a.
-            double result = Bessel.Jn(L, Math.Sqrt(k0SquaredTimesCoreIndexSquared - beta1Squared) * radius);
-            return result;
+            return Bessel.Jn(L, Math.Sqrt(k0SquaredTimesCoreIndexSquared - beta1Squared) * radius);
         }
 
         private static double Kn1(int L, double beta1, double v, double radius, double coreIndex, double wavelength,
@@ -288,9 +285,7 @@ namespace WindowsFormsApplication1
             double beta1Squared = Math.Pow(beta1, 2);
             double vOveraSquared = Math.Pow(v / coreRadius, 2);
             // This argument equals sqrt(v² − u²)·r/a = w·r/a.
-            double result = Bessel.Kn(L, Math.Sqrt(beta1Squared - k0SquaredTimesCoreIndexSquared + vOveraSquared) * radius);
-                
-            return result;
+            return Bessel.Kn(L, Math.Sqrt(beta1Squared - k0SquaredTimesCoreIndexSquared + vOveraSquared) * radius);
         }
 
         #endregion Most Calculator 3F LP Mode
