@@ -83,10 +83,10 @@ namespace WindowsFormsApplication1
                             Z1, Z2, Z3, Z4, n1, n2, n3, n4, n5, MaxCoreRadius, MinCoreRadius, Birefringence, BiRef, Silica_Loss);
                     SetMedium(IndexMatrix_X, IndexMatrix_Y, NI ? IndexMatrix2 : null, GainMatrix, GS ? GainMatrix2 : null,
                         k0, beta0, ReferenceIndex, Imag_Z);
-                    double g = SemiVectoral ? 0.0 : Gradients();
-                    coupled = g > 0.0;
-                    // sub-steps that keep |a| g / delta, the coupling's size, at most 1
-                    subSteps = Math.Max(1, (int)Math.Ceiling(Complex.Abs(c0) * Delta_z / 2.0 * g / delta));
+                    double maxGrad = SemiVectoral ? 0.0 : Gradients();
+                    coupled = maxGrad > 0.0;
+                    // sub-steps that keep |a| maxGrad / delta, the coupling's size, at most 1
+                    subSteps = Math.Max(1, (int)Math.Ceiling(Complex.Abs(c0) * Delta_z / 2.0 * maxGrad / delta));
                     a = c0 * (Delta_z / 2.0 / subSteps);
                     exAlongX = new Sweep(this, epsX, halfPotentialX, true, true);
                     exAlongY = new Sweep(this, epsX, halfPotentialX, false, false);
@@ -146,10 +146,10 @@ namespace WindowsFormsApplication1
             for (int i = 0; i < N; i++)
                 for (int j = 0; j < N; j++)
                 {
-                    double ax = nX[i, j] + (dn != null ? dn[i, j] : 0.0);
-                    double ay = nY[i, j] + (dn != null ? dn[i, j] : 0.0);
-                    epsX[i, j] = ax * ax;
-                    epsY[i, j] = ay * ay;
+                    double indexX = nX[i, j] + (dn != null ? dn[i, j] : 0.0);
+                    double indexY = nY[i, j] + (dn != null ? dn[i, j] : 0.0);
+                    epsX[i, j] = indexX * indexX;
+                    epsY[i, j] = indexY * indexY;
                     double g = imagZ ? 0.0 : gain[i, j] - (gainDrop != null ? gainDrop[i, j] : 0.0);
                     // g/2 = c0 * (-i g beta0): the power grows as exp(g z).
                     halfPotentialX[i, j] = new Complex(k0 * k0 * (epsX[i, j] - nRef * nRef), -g * beta0) / 2.0;
@@ -362,15 +362,15 @@ namespace WindowsFormsApplication1
         private double Gradients()
         {
             gradX = new double[N, N]; gradY = new double[N, N];
-            double g = 0.0;
+            double maxGrad = 0.0;
             for (int i = 1; i < N - 1; i++)
                 for (int j = 1; j < N - 1; j++)
                 {
                     gradX[i, j] = (Math.Log(epsX[i + 1, j]) - Math.Log(epsX[i - 1, j])) / (2.0 * delta);
                     gradY[i, j] = (Math.Log(epsY[i, j + 1]) - Math.Log(epsY[i, j - 1])) / (2.0 * delta);
-                    g = Math.Max(g, Math.Max(Math.Abs(gradX[i, j]), Math.Abs(gradY[i, j])));
+                    maxGrad = Math.Max(maxGrad, Math.Max(Math.Abs(gradX[i, j]), Math.Abs(gradY[i, j])));
                 }
-            return g;
+            return maxGrad;
         }
 
         /// <summary>

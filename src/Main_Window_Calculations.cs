@@ -233,21 +233,21 @@ namespace WindowsFormsApplication1
 
         }
 
-        private void AddBend(double bend)
+        private void AddBend(double bendRadius)
         {
             // The centre column is (Nx - 1) / 2 in integer division, so for odd Nx the bend offset
             // is zero on the middle column.
             int center = (Nx - 1) / 2;
-            double ax, ind_factor;
+            double x, ind_factor;
             for (int ix = 0; ix < Nx; ix++)
             {
                 for (int iy = 0; iy < Nx; iy++)
                 {
-                    ax = (ix - center) * delta;
+                    x = (ix - center) * delta;
                     // Index is scaled by sqrt(1 + 2x/R), which rises on the +x side and falls on
-                    // the -x side. If x <= -R/2 the argument is negative and the result is NaN.
+                    // the -x side. If x < -R/2 the argument is negative and the result is NaN.
                     // Example: x = 1e-6, R = 1e-2 gives a factor of about 1.0001.
-                    ind_factor = Math.Sqrt(1.0 + 2.0 * ax / bend);
+                    ind_factor = Math.Sqrt(1.0 + 2.0 * x / bendRadius);
                     IndexMatrix_X[ix, iy] = IndexMatrix_X[ix, iy] * ind_factor;
                     IndexMatrix_Y[ix, iy] = IndexMatrix_Y[ix, iy] * ind_factor;
                 }
@@ -327,12 +327,12 @@ namespace WindowsFormsApplication1
                         // When two different modes are chosen, both are built at full Power and
                         // added together. AdjustInputPowerLevel then rescales the sum back to
                         // Power.
-                        if (!(Mode_to_Propagate == Mode_to_Propagate2))
+                        if (Mode_to_Propagate != Mode_to_Propagate2)
                         {
-                            ComplexNumber[,] Hx_Temp = MC.singleModeField(modes[Mode_to_Propagate2], coreRadius(), V, coreIndex(),
+                            ComplexNumber[,] secondModeField = MC.singleModeField(modes[Mode_to_Propagate2], coreRadius(), V, coreIndex(),
                                 Wavelength, Impedance, Power, Nx, delta);
 
-                            InputField = MM.Add(InputField, Hx_Temp);
+                            InputField = MM.Add(InputField, secondModeField);
                         }
                         AdjustInputPowerLevel();
                     }
@@ -457,8 +457,8 @@ namespace WindowsFormsApplication1
 
         /// <summary>
         /// Clamps the step to [1e-9, 1e-5] (1e-9 to 10.0 with imaginary z), keeps z at least one
-        /// step, stores the step in Delta_z and Nz, and returns Nz * Delta_z. It shows one message
-        /// if anything was changed.
+        /// step, stores the step in Delta_z and the step count in Nz, and returns Nz * Delta_z. It
+        /// shows one message if anything was changed.
         /// </summary>
         private double CalculateZandDeltaZ(double z, double delta_z)
         {
@@ -493,8 +493,9 @@ namespace WindowsFormsApplication1
             if (changed_something)
                 MessageBox.Show("I made some necessary changes.", "Information");
 
-            // Truncation alone can turn z = delta_z into 0.9999… and give Nz = 0; the 1.0000001
-            // factor makes it 1. Example: z = 1e-3, delta_z = 1e-6 gives Nz = 1000.
+            // Truncation alone can put an exact multiple one step short (z = 7e-5, delta_z = 1e-8
+            // divides to 6999.99…); the 1.0000001 factor lifts it to 7000. Example: z = 1e-3,
+            // delta_z = 1e-6 gives Nz = 1000.
             Nz = Convert.ToInt32(Math.Truncate(z_temp * 1.0000001 / Delta_z)); //1.0000001 works to give 1 for case of z = delta_z
 
             // The returned distance is rounded down to a whole number of steps, so it can be
@@ -511,7 +512,7 @@ namespace WindowsFormsApplication1
         {
             // One on-axis irradiance sample every Nz/200 steps gives about 200 samples per run,
             // never fewer than one step apart. Example: Nz = 1000 gives 5.0; Nz = 50 gives 1.0.
-            OnAxisIradSteps = Convert.ToDouble(Nz) / 200.0;
+            OnAxisIradSteps = Nz / 200.0;
             if (OnAxisIradSteps < 1.0)
                 OnAxisIradSteps = 1.0;
         }
@@ -534,15 +535,12 @@ namespace WindowsFormsApplication1
 
         private double v(double na, double radius)
         {
-            double val = 0.0;
             // V = 2π·a·NA/λ. Example: a = 4e-6, NA = 0.12, λ = 1.06e-6 gives V ≈ 2.85.
-            val = (2.0 * Math.PI) * (radius / Wavelength) * na;  //number of modes = v^2 / 2 in SM propagation case
-            return val;
+            return (2.0 * Math.PI) * (radius / Wavelength) * na;  //number of modes = v^2 / 2 in SM propagation case
         }
 
         private double Veff()  //A.M. Rubenchik and S.K. Turitsyn, “The extremal property of a fiber laser mode,” Optics Express, vol. 19, no. 3, p. 2665, Jan. 2011.
         {
-            double val = 0.0;
             double k0 = 2.0 * Math.PI / Wavelength;
             // The central core counts once. Each ring adds its core count (the difference between
             // cumulative counts) times (NA·r)². Veff = k0·sqrt(sum).
@@ -552,17 +550,14 @@ namespace WindowsFormsApplication1
                 sum += (HC_Tools.findNumberOfCores(ring, CD, TaperedFiber, Cores_in_Ring) -
                     HC_Tools.findNumberOfCores(ring - 1, CD, TaperedFiber, Cores_in_Ring)) * Math.Pow(Na(Core_Index[ring], Silica_Index)*Core_Radius[ring],2.0);
             }
-            val = k0 * Math.Sqrt(sum);
-
-            return val;
+            return k0 * Math.Sqrt(sum);
         }
 
         private double Na(double coreIndex, double claddingIndex)
         {
             // The absolute value keeps NA real when the core index is below the cladding, so a
             // depressed core still gives a positive NA.
-            double Na = Math.Sqrt(Math.Abs(Math.Pow(coreIndex, 2) - Math.Pow(claddingIndex, 2)));
-            return Na;
+            return Math.Sqrt(Math.Abs(Math.Pow(coreIndex, 2) - Math.Pow(claddingIndex, 2)));
         }
 
         private void CalculateNAandV(double coreIndex, double cladIndex, double coreRadius)
@@ -696,8 +691,8 @@ namespace WindowsFormsApplication1
         private bool canCalculateMode()
         {
             bool val = false;
-            // This is overwritten for CD values that have their own branch, so taper alone
-            // guarantees true only for Rectangle or unknown layouts.
+            // With a taper this stays true unless the segmented hexagonal branch below sets it
+            // false.
             if (TaperedFiber)
             {
                 val = true;
@@ -887,15 +882,15 @@ namespace WindowsFormsApplication1
                 val = Seg_HexCoreIndex[0];
             else if (Ring <= 2)
             {
-                int cores = HC_Tools.findNumberOfCores(Ring, CD, TaperedFiber, Cores_in_Ring);
-                int cores_in_prev_ring = HC_Tools.findNumberOfCores(Ring - 1, CD, TaperedFiber, Cores_in_Ring);
-                int number_of_cores = cores - cores_in_prev_ring;
+                int cores_through_ring = HC_Tools.findNumberOfCores(Ring, CD, TaperedFiber, Cores_in_Ring);
+                int cores_through_prev_ring = HC_Tools.findNumberOfCores(Ring - 1, CD, TaperedFiber, Cores_in_Ring);
+                int cores_in_this_ring = cores_through_ring - cores_through_prev_ring;
                 // Segments are stored ring by ring, so this ring's entries are those from the
                 // previous cumulative count up to this ring's count. Rings above 2 fall back to
                 // the silica index.
-                for (int i = cores_in_prev_ring; i < cores; i++)
+                for (int i = cores_through_prev_ring; i < cores_through_ring; i++)
                     index_sum += Seg_HexCoreIndex[i];
-                val = index_sum / number_of_cores;
+                val = index_sum / cores_in_this_ring;
                         
             }
             else if (Ring > 2)
@@ -964,8 +959,8 @@ namespace WindowsFormsApplication1
                 val = Core_Index[0];
             if (CD == "Segmented Hexagonal")
                 val = Seg_HexCoreIndex[0];
-            // The Rectangle check breaks the chain, but a segmented hexagonal value can still be
-            // overwritten below by the PCF or MCF checks.
+            // For Rectangle and Segmented Hexagonal the PCF, SPCF and MCF checks below are false,
+            // so the value set here stands.
             if (CD == "Rectangle")
                 val = Rect_Index0;
             else if (isPCF() || isSPCF()) 

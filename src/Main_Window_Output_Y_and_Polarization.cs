@@ -12,7 +12,7 @@ namespace WindowsFormsApplication1
         private void PictureBox_OutY_MouseClick_1(object sender, MouseEventArgs e)
         {
             int xx = 0, yy = 0;
-            double IntPhasePointerValue = 0.0;
+            double PhasePointerValue = 0.0;
             double IntensityPointerValue = 0.0;
             // Grid cells per displayed pixel, as DrawMatrix takes them: with Nx = 401 this is 2,
             // and with Nx below 401 it is 1.
@@ -32,10 +32,10 @@ namespace WindowsFormsApplication1
             if (yy > Nx - 1) yy = Nx - 1;
 
             // Atan2 gives phase in the range -pi to pi.
-            IntPhasePointerValue = Math.Atan2(OutputField_Y[xx, yy].Im, OutputField_Y[xx, yy].Re);
+            PhasePointerValue = Math.Atan2(OutputField_Y[xx, yy].Im, OutputField_Y[xx, yy].Re);
             IntensityPointerValue = CM.Intensity(OutputField_Y[xx, yy]);
 
-            textBox_IandPhase_Y.Text = String.Format("{0:0.000E0}", IntensityPointerValue) + ",  " + String.Format("{0:0.000}", IntPhasePointerValue) + " radians";
+            textBox_IandPhase_Y.Text = String.Format("{0:0.000E0}", IntensityPointerValue) + ",  " + String.Format("{0:0.000}", PhasePointerValue) + " radians";
         }
 
         private void radioButton_Vertical_CheckedChanged(object sender, EventArgs e)
