@@ -8,7 +8,7 @@ namespace WindowsFormsApplication1
 {
     public partial class Main_Window : System.Windows.Forms.Form
     {
-        #region Auto Propagation functions listed in order of occurrance
+        #region Options: resolution, birefringence and reference index
 
         private void chooseResolutionToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -285,7 +285,7 @@ namespace WindowsFormsApplication1
 
 
 
-                            #region Auto Propagation functions
+                            #region Beam profiles and input field
 
                             if (File.Exists(filenameNoExtension + ".pgx"))
                                 readBeamProfile_X(filenameNoExtension + ".pgx", 201); //arbitrary size right now
